@@ -1,0 +1,9 @@
+namespace FcWebService
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "PV_AO", Namespace = "http://schemas.datacontract.org/2004/07/FCWebService")]
+    public class PV_AO : PV_Analog
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ScadaApp.Services
+{
+    public interface IErrorHandler
+    {
+        void HandleError(Exception ex);
+    }
+}

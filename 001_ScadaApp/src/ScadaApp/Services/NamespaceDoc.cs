@@ -1,0 +1,9 @@
+namespace ScadaApp.Services
+{
+    /// <summary>
+    /// Services implement a task specific functionality.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}
