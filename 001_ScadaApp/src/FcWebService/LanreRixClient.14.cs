@@ -1,8 +1,6 @@
 namespace FcWebService {
     using System;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class LanreRixClient : System.ServiceModel.ClientBase<LanreRix>, LanreRix {
         
         public void AddPlotterCombinationItemByIDAsync(string SessionID, long CombinationID, long PEID, double Min, double Max, Color Color, ChartTypes ChartType, CounterValueTypes CounterValueType, object userState) {

@@ -1,6 +1,4 @@
 namespace FcWebService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class LanreRixClient : System.ServiceModel.ClientBase<LanreRix>, LanreRix {
         public void GetPVsExAsync(string SessionID, string[] Tags, uint Flags) {
             GetPVsExAsync(SessionID, Tags, Flags, null);

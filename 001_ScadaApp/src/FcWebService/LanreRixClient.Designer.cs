@@ -8,7 +8,7 @@ namespace FcWebService {
         /// <summary>
         /// Implementiert den Kanal, um auf den Dienst zuzugreifen.
         /// </summary>
-        private class LanreRixClientChannel : System.ServiceModel.ClientBase<FcWebService.LanreRix>.ChannelBase<FcWebService.LanreRix>, FcWebService.LanreRix {
+        private partial class LanreRixClientChannel : System.ServiceModel.ClientBase<FcWebService.LanreRix>.ChannelBase<FcWebService.LanreRix>, FcWebService.LanreRix {
             
             public System.IAsyncResult BeginReleaseAllEvents(string SessionID, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[1];
@@ -615,6 +615,19 @@ namespace FcWebService {
                 object[] _args = new object[0];
                 object _result = base.EndInvoke("GetArchiveValues", _args, result);
                 return ((PVValue[])(_result));
+            }
+            
+            public System.IAsyncResult BeginGetDiagnosticActiveTransport(GetDiagnosticActiveTransportRequest request, System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[1];
+                _args[0] = request;
+                System.IAsyncResult _result = base.BeginInvoke("GetDiagnosticActiveTransport", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public GetDiagnosticActiveTransportResponse EndGetDiagnosticActiveTransport(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                GetDiagnosticActiveTransportResponse _result = ((GetDiagnosticActiveTransportResponse)(base.EndInvoke("GetDiagnosticActiveTransport", _args, result)));
+                return _result;
             }
         }
         

@@ -6,11 +6,17 @@ namespace FcWebService {
         
         private string CurrencyField;
         
+        private double CurrentPricePerUomField;
+        
+        private long EventIDField;
+        
         private bool HasNTSwitchingField;
         
         private long IDField;
         
         private string NameField;
+        
+        private string UomField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Currency {
@@ -21,6 +27,32 @@ namespace FcWebService {
                 if ((object.ReferenceEquals(this.CurrencyField, value) != true)) {
                     this.CurrencyField = value;
                     this.RaisePropertyChanged("Currency");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public double CurrentPricePerUom {
+            get {
+                return this.CurrentPricePerUomField;
+            }
+            set {
+                if ((this.CurrentPricePerUomField.Equals(value) != true)) {
+                    this.CurrentPricePerUomField = value;
+                    this.RaisePropertyChanged("CurrentPricePerUom");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long EventID {
+            get {
+                return this.EventIDField;
+            }
+            set {
+                if ((this.EventIDField.Equals(value) != true)) {
+                    this.EventIDField = value;
+                    this.RaisePropertyChanged("EventID");
                 }
             }
         }
@@ -60,6 +92,19 @@ namespace FcWebService {
                 if ((object.ReferenceEquals(this.NameField, value) != true)) {
                     this.NameField = value;
                     this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Uom {
+            get {
+                return this.UomField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UomField, value) != true)) {
+                    this.UomField = value;
+                    this.RaisePropertyChanged("Uom");
                 }
             }
         }

@@ -1,0 +1,7 @@
+namespace FcWebService {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PV_SO", Namespace="http://schemas.datacontract.org/2004/07/FCWebService")]
+    public partial class PV_SO : PV_String {
+    }
+}
