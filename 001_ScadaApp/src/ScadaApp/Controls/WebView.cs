@@ -150,7 +150,7 @@ namespace ScadaApp.Controls
             set { SetValue(HasSourceChangedProperty, value); }
         }
 
-        [TypeConverter(typeof(FcWebViewSourceTypeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FcWebViewSourceTypeConverter))]
         public FcWebViewSource Source
         {
             get { return (FcWebViewSource) GetValue(SourceProperty); }
@@ -341,7 +341,7 @@ namespace ScadaApp.Controls
 		public string Html { get { return (string)GetValue(HtmlProperty); } set { SetValue(HtmlProperty, value); } }
 	}
 
-	public class FcWebViewSourceTypeConverter : TypeConverter
+	public class FcWebViewSourceTypeConverter : Xamarin.Forms.TypeConverter
 	{
 		public override object ConvertFromInvariantString(string value)
 		{

@@ -1,4 +1,3 @@
-using ScadaApp.Services.Validation;
 using Xamarin.Forms;
 
 namespace ScadaApp.Converters

@@ -14,6 +14,8 @@ namespace ScadaApp.PageModels
 
     using ScadaApp.Controls;
     using ScadaApp.Customizations.Extensions;
+    using ManualCounterDataAcquisitionModes = FcWebService.ManualCounterDataAcquisitionModes;
+    using ScadaApp.Models;
     using ScadaApp.Models.Core;
     using ScadaApp.Services;
     using ScadaApp.ViewModels;
@@ -134,7 +136,7 @@ namespace ScadaApp.PageModels
             {
                 if (this.SetProperty(ref this._timestampDate, value))
                 {
-                    _ = this.ValidateTimestampAsync().FireAndForgetAsyncSafe(this._errorHandler);
+                    this.ValidateTimestampAsync().FireAndForgetAsyncSafe(this._errorHandler);
                 }
             }
         }
@@ -146,7 +148,7 @@ namespace ScadaApp.PageModels
             {
                 if (this.SetProperty(ref this._timestampTime, value))
                 {
-                    _ = this.ValidateTimestampAsync().FireAndForgetAsyncSafe(this._errorHandler);
+                    this.ValidateTimestampAsync().FireAndForgetAsyncSafe(this._errorHandler);
                 }
             }
         }
@@ -160,7 +162,7 @@ namespace ScadaApp.PageModels
             {
                 if (this.SetProperty(ref this._valueInput, value))
                 {
-                    _ = this.ValidateInputAsync().FireAndForgetAsyncSafe(this._errorHandler);
+                    this.ValidateInputAsync().FireAndForgetAsyncSafe(this._errorHandler);
                 }
             }
         }
@@ -255,7 +257,7 @@ namespace ScadaApp.PageModels
                 this.PlotterViewModel.Start = from;
             }
 
-            _ = await this._processValueService.FindNewestAsync(this.ProcessVariable);
+            _ = await this._processValueService.FindNewestAsync(this.ProcessVariable, DateTime.MaxValue);
 
             this.PlotterViewModel.Graphs[0].VerticalRuler.Clear();
             this.PlotterViewModel.Graphs[0].VerticalRuler.Add(new VerticalRuler(this.Timestamp, System.Drawing.Color.FromArgb(0, 255, 128, 0)));
@@ -324,7 +326,7 @@ namespace ScadaApp.PageModels
 
             value *= tickValue;
 
-            var previousValue = await this._processValueService.FindNewestAsync(this.ProcessVariable) as CounterValue;
+            var previousValue = await this._processValueService.FindNewestAsync(this.ProcessVariable, DateTime.MaxValue) as CounterValue;
 
             _ = pvCounter.IsPlausibleValue(previousValue, this.Timestamp.ToUniversalTime(), value);
 
@@ -540,7 +542,7 @@ namespace ScadaApp.PageModels
                 this.Keyboard = Keyboard.Numeric;
             }
 
-            _ = this.UpdateValuesAsync().FireAndForgetAsyncSafe(this._errorHandler);
+            this.UpdateValuesAsync().FireAndForgetAsyncSafe(this._errorHandler);
         }
 
         /// <summary>
@@ -569,14 +571,14 @@ namespace ScadaApp.PageModels
             var endMonths = new DateTime(begin.Year, begin.Month, 1, 0, 0, 0, DateTimeKind.Utc) - TimeSpan.FromDays(744);
             var endDays = new DateTime(begin.Year, begin.Month, begin.Day, 0, 0, 0, DateTimeKind.Utc) - TimeSpan.FromDays(30);
             var endHours = new DateTime(begin.Year, begin.Month, begin.Day, begin.Hour, 0, 0, DateTimeKind.Utc) - TimeSpan.FromHours(24);
-            // Tick zero lets the raw query reach back to the earliest value, and
-            // capValuesDueToRange is off so that the count limit alone bounds it.
+            // Tick zero lets the raw query reach back to the earliest value, so that the count
+            // limit alone bounds it.
             var endRaw = new DateTime(0, DateTimeKind.Utc);
 
             values.AddRange(await this._processValueService.GetAsync(this.ProcessVariable, begin, endMonths, 24, ValueResolution.Month));
             values.AddRange(await this._processValueService.GetAsync(this.ProcessVariable, begin, endDays, 30, ValueResolution.Day));
             values.AddRange(await this._processValueService.GetAsync(this.ProcessVariable, begin, endHours, 24, ValueResolution.Hour));
-            values.AddRange(await this._processValueService.GetAsync(this.ProcessVariable, begin, endRaw, 20, ValueResolution.Raw, capValuesDueToRange: false));
+            values.AddRange(await this._processValueService.GetAsync(this.ProcessVariable, begin, endRaw, 20, ValueResolution.Raw));
 
             this._values = values.OrderBy(it => it.Timestamp);
 
@@ -679,7 +681,7 @@ namespace ScadaApp.PageModels
 
             value *= pvCounter.TickValue;
 
-            var previousValue = await this._processValueService.FindNewestAsync(this.ProcessVariable) as CounterValue;
+            var previousValue = await this._processValueService.FindNewestAsync(this.ProcessVariable, DateTime.MaxValue) as CounterValue;
 
             // A reading may not be at or before the newest stored value, otherwise the elapsed
             // time would be zero or negative.

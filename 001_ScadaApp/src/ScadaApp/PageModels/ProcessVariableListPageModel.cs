@@ -1,5 +1,5 @@
+using FcWebService;
 using ScadaApp.Customizations.Extensions;
-using ScadaApp.i18n;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
 using ScadaApp.Resources;
@@ -102,7 +102,7 @@ namespace ScadaApp.PageModels
                 this.SelectNextVariableFromList();
                 // "../" pops the input page before pushing the details page. If the list is empty,
                 // SelectedVariable is null and this line throws.
-                this.Navigator.NavigateToAsync("../" + nameof(VariableDetailsPage) + "?id=" + this.SelectedVariable.ProcessVariable.Id, animate: true)
+                this.Navigator.NavigateToAsync("../" + nameof(Routes.VariableDetailsPage) + "?id=" + this.SelectedVariable.ProcessVariable.Id, animate: true)
                     .FireAndForgetAsyncSafe(errorHandler);
             }
         }
@@ -120,7 +120,7 @@ namespace ScadaApp.PageModels
 
                 // navigate tp the next variable
                 this.SelectNextVariableFromList();
-                this.Navigator.NavigateToAsync("../" + nameof(VariableDetailsPage) + "?id=" + this.SelectedVariable.ProcessVariable.Id, animate: true)
+                this.Navigator.NavigateToAsync("../" + nameof(Routes.VariableDetailsPage) + "?id=" + this.SelectedVariable.ProcessVariable.Id, animate: true)
                     .FireAndForgetAsyncSafe(errorHandler);
             }
         }
@@ -154,7 +154,7 @@ namespace ScadaApp.PageModels
                 // and filter all variables which are currently not supported
                 var variables = (await this._elementService.FindProcessVariablesAsync(variableList.Variables))
                     .Where(pv =>
-                        (pv is CounterVariable cv && cv.DataAcquisionMode != default(DataAcquisitionMode)) ||
+                        (pv is CounterVariable cv && cv.DataAcquisionMode != default(ManualCounterDataAcquisitionModes)) ||
                         pv is AnalogVariable ||
                         pv is StringVariable);
 

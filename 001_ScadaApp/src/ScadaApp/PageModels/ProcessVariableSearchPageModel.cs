@@ -1,10 +1,8 @@
 using FcWebService;
-using ScadaApp.Customizations.UserInterface;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
 using ScadaApp.Resources;
 using ScadaApp.Services;
-using ScadaApp.Services.Mock;
 using ScadaApp.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -107,7 +105,7 @@ namespace ScadaApp.PageModels
 
                 if (this.SelectedTree.Value is PlantTreeNodeViewModel)
                 {
-                    var plantTreeNode = await this._processElementService.GetPlantTreeNodeAsync(plantTreeNodeId, fetchSubNodes: false);
+                    var plantTreeNode = await this._processElementService.GetPlantTreeNodeAsync(plantTreeNodeId);
                     // A new view model is built for the chosen plant node without fetching
                     // sub-nodes, rather than searching the loaded plant tree for it.
                     this.SelectedTreeNode = new PlantTreeNodeViewModel(this.Notificator, this._processElementService, plantTreeNode)
@@ -321,7 +319,7 @@ namespace ScadaApp.PageModels
                     // in its "selected-node-id" parameter.
                     var nodeId = (long)(this.SelectedTreeNode as PlantTreeNodeViewModel).Id;
                     await this.Navigator
-                        .NavigateToAsync(nameof(PlantTreePage) + "?selected-node-id=" + nodeId, animate: true);
+                        .NavigateToAsync(nameof(Routes.PlantTreePage) + "?selected-node-id=" + nodeId, animate: true);
                     return;
                 }
 
@@ -330,7 +328,7 @@ namespace ScadaApp.PageModels
                     var nodeId = (this.SelectedTreeNode as AttributeTreeNodeViewModel).Id;
                     var attributeId = atn.AttributeId;
                     await this.Navigator
-                        .NavigateToAsync(nameof(AttributeTreePage) + "?attribute-id=" + attributeId + "&selected-node-id=" + nodeId, animate: true);
+                        .NavigateToAsync(nameof(Routes.AttributeTreePage) + "?attribute-id=" + attributeId + "&selected-node-id=" + nodeId, animate: true);
                 }
             }
             catch (Exception ex)
@@ -338,7 +336,7 @@ namespace ScadaApp.PageModels
                 this.Notificator.WriteError(ex, null);
                 // The error is both shown to the user and logged, and IsBusy is still cleared in
                 // finally.
-                Plugin.Logging.Logging.Error($"{ nameof(VariableSearchPage)}.{ nameof(this.OpenTreeBrowserAsync)}() failed.", ex);
+                Plugin.Logging.Logging.Error($"{ nameof(Routes.VariableSearchPage)}.{ nameof(this.OpenTreeBrowserAsync)}() failed.", ex);
             }
             finally
             {
@@ -473,7 +471,7 @@ namespace ScadaApp.PageModels
                 }
 
                 await this.Navigator.NavigateToAsync(
-                    nameof(VariableSearchResultPage) + queryStrings, true);
+                    nameof(Routes.VariableSearchResultPage) + queryStrings, true);
             }
             catch (Exception ex)
             {

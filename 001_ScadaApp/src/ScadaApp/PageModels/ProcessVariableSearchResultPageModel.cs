@@ -1,6 +1,5 @@
 using FcWebService;
 using Plugin.Logging;
-using ScadaApp.Customizations.UserInterface;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
 using ScadaApp.Resources;
@@ -126,7 +125,7 @@ namespace ScadaApp.PageModels
 
                 this.Clear();
 
-                var variables = await this._elementService.FindProcessVariablesAsync(this._criteria, fetchLinks: false);
+                var variables = await this._elementService.FindProcessVariablesAsync(this._criteria);
                 await this.AddAsync(variables);
                 this.SelectedVariable = null;
             }

@@ -1,4 +1,3 @@
-using ScadaApp.Config;
 using ScadaApp.PageModels;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using Plugin.Logging;
-using ScadaApp.Collections.Generic.Extensions;
 using ScadaApp.Customizations.Extensions;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
 using ScadaApp.PageModels;
-using ScadaApp.Resources.I18n;
 using ScadaApp.ViewModels;
 using System;
 using System.Linq;
@@ -33,7 +31,7 @@ namespace ScadaApp.Pages
         /// </summary>
         private void InitializeComponent()
         {
-            SetBinding(TitleProperty, "Tag");
+            this.SetBinding(TitleProperty, "Tag");
             SetValue(PageModelFactory.AutoWirePageModelProperty, true);
 
             var helpToolbarItem = new ToolbarItem
@@ -100,7 +98,7 @@ namespace ScadaApp.Pages
                 IsPullToRefreshEnabled = true,
                 RowHeight = 48,
                 SelectionMode = ListViewSelectionMode.None,
-                ItemTemplate = new DataTemplate(LoadValueTemplate),
+                ItemTemplate = LoadDataTemplate,
                 Footer = new BoxView { HeightRequest = 80 }
             };
             valueList.SetBinding(ListView.ItemsSourceProperty, "Values");

@@ -8,7 +8,6 @@ using ScadaApp.ViewModels;
 
 namespace ScadaApp.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessVariableDetailPage : TabbedPage
     {
         #region     --- ViewModels ---

@@ -7,7 +7,6 @@ namespace ScadaApp.Pages
     /// <summary>
     /// Tabbed detail page for a process variable.
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessVariableDetailPage : TabbedPage
     {
         public ProcessVariableDetailPage()

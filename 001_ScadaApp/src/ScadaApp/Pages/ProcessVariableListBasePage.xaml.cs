@@ -2,7 +2,6 @@ using ScadaApp.PageModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ScadaApp.Customizations.Extensions;
-using ScadaApp.Helpers;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
 using ScadaApp.ViewModels;

@@ -1,4 +1,3 @@
-using ScadaApp.Pages.Base;
 using Xamarin.Forms.Xaml;
 
 namespace ScadaApp.Pages

@@ -1,14 +1,11 @@
 using Plugin.Logging;
 using ScadaApp.Customizations.Extensions;
-using ScadaApp.Database;
-using ScadaApp.Extensions;
 using ScadaApp.PageModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ScadaApp.Pages
 {
-	[XamlFilePath("Pages\\SettingsPage.xaml")]
 	public partial class SettingsPage : ContentPage
 	{
 		/// <summary>

@@ -1,5 +1,4 @@
 using ScadaApp.Controls;
-using ScadaApp.Interfaces.Services;
 using ScadaApp.PageModels;
 using ScadaApp.ViewModels;
 using Xamarin.Forms;

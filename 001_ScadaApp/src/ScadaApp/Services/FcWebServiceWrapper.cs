@@ -7,6 +7,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using FcWebService;
+using PlantTreeNode = FcWebService.PlantTreeNode;
 using ScadaApp.Models.Core;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.CommunityToolkit.UI.Views;

@@ -1,6 +1,7 @@
 using Acr.UserDialogs;
 using FcWebService;
 using ScadaApp.Models.Core;
+using PlantTreeNode = ScadaApp.Models.Core.PlantTreeNode;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,7 @@
 using FcWebService;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
+using PlantTreeNode = ScadaApp.Models.Core.PlantTreeNode;
 using ScadaApp.Models.Maintenance;
 using System;
 using System.Collections.ObjectModel;

@@ -2,16 +2,17 @@ using Acr.UserDialogs;
 using FcWebService;
 
 using LanreRix.Help;
-using LanreRix.Scada;
 
 using ScadaApp.Customizations.Extensions;
 using ScadaApp.Customizations.Utility;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
+using PlantTreeNode = ScadaApp.Models.Core.PlantTreeNode;
 using ScadaApp.Models.Maintenance;
 using ScadaApp.Resources;
 
 using System;
+using Microsoft.VisualStudio.Threading;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
@@ -82,7 +83,7 @@ namespace ScadaApp.Services
             // ConnectivityChanged is an event that is raised on a (non-defined) arbitrary thread.
             // To prevent any executing method (potentially) accessing the user interface thread,
             // this event handler must not be async void.
-            IErrorHandler errorHandler = new ErrorHandlerLogging(new Plugin.Logging.PluginLoggingLogger());
+            IErrorHandler errorHandler = new ErrorHandlerLogging(new PluginLoggingLogger());
             HandleConnectivityChangedAsync(args).FireAndForgetAsyncSafe(errorHandler);
         }
 
@@ -1331,7 +1332,7 @@ namespace ScadaApp.Services
 
         public event EventHandler<VariableId> ProcessVariableDeleted;
 
-        public event EventHandler<Models.ConnectionState> StateChanged;
+        public event EventHandler<ConnectionState> StateChanged;
 
         public event EventHandler<ErrorEventArgs> Error;
 
@@ -1454,7 +1455,7 @@ namespace ScadaApp.Services
 
         void UpdateCache()
         {
-            IErrorHandler errorHandler = new ErrorHandlerLogging(new Plugin.Logging.PluginLoggingLogger());
+            IErrorHandler errorHandler = new ErrorHandlerLogging(new PluginLoggingLogger());
             UpdateCacheAsync().FireAndForgetAsyncSafe(errorHandler);
         }
 
@@ -1488,20 +1489,20 @@ namespace ScadaApp.Services
             _eventMonitor.DataChanged += _eventMonitor_DataChanged;
         }
 
-        void _eventMonitor_StateChanged(Models.ConnectionState state)
+        void _eventMonitor_StateChanged(ConnectionState state)
         {
             // An unplanned disconnect schedules one restart after 60 seconds. Returning false
             // stops the timer from repeating, and a later Disconnected schedules the next attempt.
-            if (state == Models.ConnectionState.Disconnected && !_stopRequested)
+            if (state == ConnectionState.Disconnected && !_stopRequested)
             {
                 Device.StartTimer(TimeSpan.FromSeconds(60), () =>
                 {
-                    IErrorHandler errorHandler = new ErrorHandlerLogging(new Plugin.Logging.PluginLoggingLogger());
+                    IErrorHandler errorHandler = new ErrorHandlerLogging(new PluginLoggingLogger());
                     StartEventMonitoringAsync().FireAndForgetAsyncSafe(errorHandler);
                     return false;
                 });
             }
-            if (state == Models.ConnectionState.Connected)
+            if (state == ConnectionState.Connected)
             {
                 // After (re)connecting, every cached plant node is reloaded, because changes made
                 // while disconnected were not received.
@@ -1643,7 +1644,7 @@ namespace ScadaApp.Services
         public ConnectionState State
         {
             // Without a monitor (before the first open) the state reports Disconnected.
-            get { return _eventMonitor?.State ?? Models.ConnectionState.Disconnected; }
+            get { return _eventMonitor?.State ?? ConnectionState.Disconnected; }
         }
 
         public string SessionId

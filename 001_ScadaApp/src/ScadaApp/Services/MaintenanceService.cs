@@ -76,7 +76,7 @@ namespace ScadaApp.Services
 						_connectionStateChangedSinceLastSync = false;
 					} catch(Exception ex)
 					{
-						var logger = new Plugin.Logging.PluginLoggingLogger();
+						var logger = new PluginLoggingLogger();
 						logger.Error("Failed to PushLocalChanges", ex);
 					}
 					
@@ -105,9 +105,9 @@ namespace ScadaApp.Services
 
 					await MaintenanceItemMaintainTemplateAsync(entry);
 
-					// An entry that was still New when edited offline is also acknowledged, so the
+					// An entry that was still open when edited offline is also acknowledged, so the
 					// server sees both the template data and the acknowledgement.
-					if (oldStatus == Status.New)
+					if (oldStatus == Status.Open)
 						await AcknowledgeAsync(entry);
 				}
 			}
@@ -280,9 +280,9 @@ namespace ScadaApp.Services
 					// A cached entry that already has a server id is refreshed from the server
 					// first, so its status below reflects the server's view.
 					if(cachedHistoryEntry!=null && cachedHistoryEntry.Id != null) cachedHistoryEntry = await FindHistoryEntryAsync(0, cachedHistoryEntry.Id);
-					// Only when there is no cached entry or it is still New is the server asked
+					// Only when there is no cached entry or it is still open is the server asked
 					// for the open entry; anything further along is returned as is.
-					if (cachedHistoryEntry == null || cachedHistoryEntry.Status == Status.New)
+					if (cachedHistoryEntry == null || cachedHistoryEntry.Status == Status.Open)
 					{
 						var onlineHistoryEntry = await _lanrerixService.FindOpenHistoryEntryAsync(itemId);
 						return Reconcile(cachedHistoryEntry, onlineHistoryEntry);

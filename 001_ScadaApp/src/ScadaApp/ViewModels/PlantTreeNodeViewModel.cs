@@ -244,7 +244,7 @@ namespace ScadaApp.ViewModels
             if (PlantTreeNode.ParentId == null)
                 return null;
 
-            var parentNode = await _processElementService.GetPlantTreeNodeAsync(PlantTreeNode.ParentId, fromCache: false);
+            var parentNode = await _processElementService.GetPlantTreeNodeAsync(PlantTreeNode.ParentId, noCache: true);
 
             Parent = new PlantTreeNodeViewModel(_notificator, _processElementService, parentNode);
             return Parent as PlantTreeNodeViewModel;

@@ -41,7 +41,7 @@ namespace ScadaApp.Models.Core
         /// </summary>
         public AggregatedAnalogValue(VariableId variableId, ValueResolution resolution, PVValue valueDto) : base(variableId, resolution, valueDto)
         {
-            CurrentValue = valueDto.Value;
+            CurrentValue = (double?)valueDto.Value;
             CurrentValueMinimum = valueDto.Minimum;
             CurrentValueMaximum = valueDto.Maximum;
         }

@@ -32,7 +32,7 @@ namespace ScadaApp.Models.Core
         {
             // For counters the DTO Value is the amount, so Amount takes it here. CurrentValue,
             // which the base constructor set from Value, is then overwritten.
-            Amount = valueDto.Value;
+            Amount = (double?)valueDto.Value;
             MeterReading = valueDto.MeterReading;
             CurrentValue = valueDto.CurrentValue;
 

@@ -2,7 +2,6 @@ namespace ScadaApp.Models.Core
 {
     using System;
 
-    using ScadaApp.Services.Interfaces;
 
     /// <summary>
     /// counter value
@@ -39,7 +38,7 @@ namespace ScadaApp.Models.Core
         }
 
         public CounterValue(CounterValueDistribution distribution)
-            : base(distribution.VariableId, distribution.Timestamp)
+            : base(distribution.VariableId, distribution.Timestamp, null)
         {
             this.MeterReading = distribution.MeterReading;
             this.Amount = distribution.Amount;

@@ -417,7 +417,7 @@ namespace ScadaApp.PageModels.Maintenance
             InWorkSince = item.InWorkSince?.UtcDateTime;
             InWorkSetByUserName = item.InWorkSetByUserName;
             StatusText = item.IsActive ? StringResources.Maintenance_Item_StatusActive : StringResources.Maintenance_Item_StatusInactive;
-            StatusColor = item.IsActive ? Color.Green : Color.Red;
+            StatusColor = item.IsActive ? Xamarin.Forms.Color.Green : Xamarin.Forms.Color.Red;
             PlanedUserName = item.PlanedUserName;
             // The item stores progress as a percentage and the view expects a fraction, so 75
             // becomes 0.75.

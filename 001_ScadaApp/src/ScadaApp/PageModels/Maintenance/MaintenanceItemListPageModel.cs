@@ -143,7 +143,7 @@ namespace ScadaApp.PageModels.Maintenance
         private async Task ShowItemDetailsAsync(MaintenanceItemDetailPageModel viewModel)
         {
             var id = (long)viewModel.Item.Id;
-            await Navigator.NavigateToAsync($"{PageModelRegistry.Navigation.MaintenanceItemDetailsPage}?id={id}");
+            await Navigator.NavigateToAsync($"{Routes.MaintenanceItemDetailsPage}?id={id}");
         }
 
         private void WebService_MaintenanceItemChanged(object sender, Item item)

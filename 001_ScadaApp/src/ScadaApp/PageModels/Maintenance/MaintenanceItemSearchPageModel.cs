@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using ScadaApp.Models.Core;
+using PlantTreeNode = ScadaApp.Models.Core.PlantTreeNode;
 using ScadaApp.Models.Maintenance;
 using ScadaApp.Resources;
 using ScadaApp.Services;
@@ -223,7 +224,7 @@ namespace ScadaApp.PageModels.Maintenance
             {
                 IsBusy = true;
                 await Navigator.NavigateToAsync(
-                    PageModelRegistry.Navigation.PlantTreePage);
+                    Routes.PlantTreePage);
             }
             finally
             {
@@ -237,7 +238,7 @@ namespace ScadaApp.PageModels.Maintenance
             {
                 IsBusy = true;
                 await Navigator.NavigateToAsync(
-                    PageModelRegistry.Navigation.MaintenanceItemListPage + ToQueryString());
+                    Routes.MaintenanceItemListPage + ToQueryString());
             }
             catch(Exception ex)
             {

@@ -55,7 +55,7 @@ namespace ScadaApp.PageModels.Maintenance
             try
             {
                 IsBusy = true;
-                await Navigator.NavigateToAsync(PageModelRegistry.Navigation.MaintenanceItemSearchPage);
+                await Navigator.NavigateToAsync(Routes.MaintenanceItemSearchPage);
             }
             catch(System.Exception ex)
             {

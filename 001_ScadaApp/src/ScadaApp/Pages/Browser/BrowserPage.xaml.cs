@@ -116,7 +116,7 @@ namespace ScadaApp.Pages.Browser
 
 		protected Grid ContentLayout => contentLayout;
 
-		protected WebView WebViewControl => WebView;
+		protected Controls.WebView WebViewControl => WebView;
 
 		private void OnRefreshRequested(object sender, EventArgs e)
 		{

@@ -1,21 +1,5 @@
-using ScadaApp.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.CommunityToolkit.UI.Views;
-using ScadaApp.Entity.SQLite;
-using ScadaApp.ViewModel;
-using ScadaApp.Entity;
-using Acr.UserDialogs;
-using SkiaSharp;
-using static ScadaApp.Entity.SQLite.HistDataEntity;
-using static ScadaApp.Entity.SQLite.StepMaintEntity;
-using static ScadaApp.Entity.SQLite.MaintItemType;
-using ScadaApp.Dialog;
-using ScadaApp.Helpers.AppInfo;
-using System.Web.Services.Protocols;
-using System.Xml.Serialization;
-using ScadaApp.Service;
-using ScadaApp.Pages.Maintenance;
 
 namespace ScadaApp.Pages.Maintenance
 {

@@ -2,16 +2,15 @@ using System;
 using ScadaApp.Services.Repositories;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
+using ScadaApp.Models;
 using ScadaApp.Models.Maintenance;
 using FcWebService;
 using Microsoft.Data.Sqlite;
 using ScadaApp.Customizations.Utility;
 using Xamarin.Forms;
-using ScadaApp.Resx;
 using System.ComponentModel;
 using ScadaApp.Messages;
 using Acr.UserDialogs;
-using ScadaApp.Customizations.Commands;
 
 namespace ScadaApp.Services.Repositories
 {

@@ -2,7 +2,6 @@ using FcWebService;
 using ScadaApp.Customizations.Utility;
 using ScadaApp.Models;
 using ScadaApp.Models.Core;
-using ScadaApp.Models.Extensions;
 using Microsoft.Data.Sqlite;
 using System;
 using System.Collections.ObjectModel;

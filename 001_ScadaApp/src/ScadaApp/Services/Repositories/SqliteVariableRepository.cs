@@ -222,14 +222,14 @@ namespace ScadaApp.Services.Repositories
                 }
 
                 // Manual-reading variables are HW and MS types, plus MP and IZ variables whose
-                // acquisition mode is anything other than NA.
+                // acquisition mode is anything other than None.
                 if (manualDataAcquisitionFilter)
                 {
                     pvs = pvs.Where(
                         pv => pv.Type == PVTypes.HW
                         || pv.Type == PVTypes.MS
-                        || (pv.Type == PVTypes.MP && pv is MeteringPointVariable mPV && mPV.DataAcquisionMode != ManualMeteringPointDataAcquisitionModes.NA)
-                        || (pv.Type == PVTypes.IZ && pv is CounterVariable cPV && cPV.DataAcquisionMode != ManualCounterDataAcquisitionModes.NA));
+                        || (pv.Type == PVTypes.MP && pv is MeteringPointVariable mPV && mPV.DataAcquisionMode != ManualCounterDataAcquisitionModes.None)
+                        || (pv.Type == PVTypes.IZ && pv is CounterVariable cPV && cPV.DataAcquisionMode != ManualCounterDataAcquisitionModes.None));
                 }
 
                 // The query is evaluated here while the lock is still held, so the result is a

@@ -1,0 +1,9 @@
+namespace ScadaApp.Services.Commands
+{
+    /// <summary>
+    /// Base of the messages that are sent through the messaging center.
+    /// </summary>
+    public abstract class CommandMessageBase
+    {
+    }
+}
