@@ -47,6 +47,11 @@ namespace ScadaApp.Android
 
         public event EventHandler<string> PageShown;
 
+        /// <summary>
+        /// The model of the page shown (the Shell's current page, else the main page).
+        /// </summary>
+        public object ShownPageModel => ((App.MainPage as Shell)?.CurrentPage ?? App.MainPage)?.BindingContext;
+
         private static UiThread s_ui;
 
         /// <summary>

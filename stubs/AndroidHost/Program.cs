@@ -1,7 +1,6 @@
-// Stand-in of the Android head: the app's start on this machine. Keys: s = sleep, r = resume,
-// Ctrl-C ends it.
+// Stand-in of the Android head: the app's start on this machine. There is no screen, so the user
+// acts through lines on standard input (see Console.cs); Ctrl-C or "quit" ends it.
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace ScadaApp.Android
@@ -22,22 +21,7 @@ namespace ScadaApp.Android
             }
 
             var host = await Host.StartAsync(settings);
-
-            using var stop = new CancellationTokenSource();
-            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Cancel(); };
-            while (!stop.IsCancellationRequested)
-            {
-                if (Console.IsInputRedirected || !Console.KeyAvailable)
-                {
-                    await Task.Delay(200).ContinueWith(_ => { });
-                    continue;
-                }
-                switch (Console.ReadKey(true).KeyChar)
-                {
-                    case 's': Console.WriteLine("[lifecycle] sleep"); await host.SleepAsync(); break;
-                    case 'r': Console.WriteLine("[lifecycle] resume"); await host.ResumeAsync(); break;
-                }
-            }
+            await new UserConsole(host).RunAsync();
         }
     }
 }

@@ -52,9 +52,8 @@ namespace ScadaApp.Services
                     // to trust it.
                     if (IsUnknownCertificate(url.Host, certificate2))
                     {
-                        // A second different certificate for a host already holding one throws,
-                        // because Add rejects a duplicate key.
-                        _untrustedCertificates.Add(url.Host, certificate2);
+                        // A different certificate for a host already holding one replaces it.
+                        _untrustedCertificates[url.Host] = certificate2;
                     }
 
                     // Compared by X509Certificate equality against the trusted set, not by
@@ -70,7 +69,7 @@ namespace ScadaApp.Services
         /// </summary>
         public static void TrustCertificates(string host)
         {
-            _trustedCertificates.Add(host, _untrustedCertificates[host]);
+            _trustedCertificates[host] = _untrustedCertificates[host];
             _untrustedCertificates.Remove(host);
         }
 

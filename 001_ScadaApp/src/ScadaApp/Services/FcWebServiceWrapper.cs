@@ -69,6 +69,27 @@ namespace ScadaApp.Services
 
             // The proxy is created once here and reused for the lifetime of the wrapper.
             Client = new LanreRixClient(binding, endpoint);
+            // The server certificate is checked by CertificateValidator, as the SignalR connection's is.
+            Client.Endpoint.EndpointBehaviors.Add(new CertificateValidationBehavior());
+        }
+
+        /// <summary>
+        /// Hands CertificateValidator to the HTTPS handler of the proxy's channel.
+        /// </summary>
+        private class CertificateValidationBehavior : System.ServiceModel.Description.IEndpointBehavior
+        {
+            public void AddBindingParameters(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Channels.BindingParameterCollection bindingParameters) =>
+                bindingParameters.Add(new Func<System.Net.Http.HttpClientHandler, System.Net.Http.HttpMessageHandler>(handler =>
+                {
+                    handler.ServerCertificateCustomValidationCallback = CertificateValidator.ValidateCertificate;
+                    return handler;
+                }));
+
+            public void ApplyClientBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.ClientRuntime clientRuntime) { }
+
+            public void ApplyDispatchBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.EndpointDispatcher endpointDispatcher) { }
+
+            public void Validate(System.ServiceModel.Description.ServiceEndpoint endpoint) { }
         }
 
         /// <summary>

@@ -156,11 +156,11 @@ namespace ScadaApp.Services
                 await UpdatePushNotificationRegistrationAsync().Cf();
                 await StartEventMonitoringAsync().Cf();
             }
-            catch (WebException ex)
+            catch (Exception ex) when (ex is WebException || ex is System.ServiceModel.Security.SecurityNegotiationException)
             {
-                // Only a TLS trust failure can lead to the override prompt. Any other web error
-                // propagates unchanged.
-                if (ex.Status != WebExceptionStatus.TrustFailure)
+                // Only a TLS trust failure can lead to the override prompt (on .NET, WCF reports it
+                // as a SecurityNegotiationException). Any other web error propagates unchanged.
+                if (ex is WebException webException && webException.Status != WebExceptionStatus.TrustFailure)
                 {
                     throw;
                 }

@@ -126,7 +126,7 @@ namespace ScadaApp.Services
         public static LoginCredentials DemoLoginCredentials => new LoginCredentials(
                 username: "demo-user",
                 password: "<demo-password>",
-                host: new Uri("https://demo.scada-server.example"));
+                host: new Uri(Environment.GetEnvironmentVariable("SCADAAPP_DEMO_HOST") ?? "https://demo.scada-server.example"));
 
         #endregion
 

@@ -43,6 +43,8 @@ namespace ScadaApp.Services
         {
             lock (Lock)
             {
+                // The pooled connection would keep the deleted file open.
+                SqliteConnection.ClearPool(_connection);
                 _connection.Close();
                 File.Delete(DatabaseFilePath);
                 Initialize();
