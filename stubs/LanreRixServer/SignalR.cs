@@ -97,7 +97,12 @@ sealed class SignalR
                 break;
             case "abort":
                 lock (_connections) _connections.Remove(token);
-                lock (connection) connection.Tokens.ForEach(_plant.ReleaseEvents);
+                lock (connection)
+                {
+                    connection.Tokens.ForEach(_plant.ReleaseEvents);
+                    // The pending poll ends now, as the client waits for it to stop.
+                    connection.Ready.TrySetResult();
+                }
                 break;
             default:
                 context.Response.StatusCode = 404;
