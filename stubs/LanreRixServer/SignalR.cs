@@ -97,7 +97,13 @@ sealed class SignalR
                 break;
             case "abort":
                 lock (_connections) _connections.Remove(token);
-                lock (connection) connection.Tokens.ForEach(_plant.ReleaseEvents);
+                // As a SignalR server does, the pending long poll is ended, which completes the
+                // client's abort.
+                lock (connection)
+                {
+                    connection.Tokens.ForEach(_plant.ReleaseEvents);
+                    connection.Ready.TrySetResult();
+                }
                 break;
             default:
                 context.Response.StatusCode = 404;
