@@ -1140,7 +1140,7 @@ namespace ScadaApp.Services
             }
 
             // The timeout is sent in whole milliseconds. For example, 30 s becomes 30000.
-            return await Wrapper.GetChangedDataAsync(eventToken, (int)timeout.TotalMilliseconds).WithCancellation(PendingCallsCancelTokenSource.Token);
+            return await Wrapper.GetChangedDataAsync(eventToken, (int)timeout.TotalMilliseconds).WithCancellation(PendingCallsCancelTokenSource.Token).WithCancellation(cancelationToken);
         }
 
         public async Task UnregisterEventsAsync(long eventToken)
