@@ -37,6 +37,7 @@ namespace ScadaApp.PageModels
             // A change to ModuleInfo or Version only updates the cached value; any other setting
             // change rebuilds the menu entries.
             _settingsService.PropertyChanged += _settingsService_PropertyChanged;
+            LanreRixService.StateChanged += _lanreRixService_StateChanged;
         }
 
         private void _settingsService_PropertyChanged(object? sender, PropertyChangedEventArgs e)
@@ -91,9 +92,6 @@ namespace ScadaApp.PageModels
 
         public bool AreNotificationPageEnabled { get => _areNotificationEnabled; private set => SetProperty(ref _areNotificationEnabled, value); }
 
-        /// <summary>
-        /// This handler is never subscribed here; the base class subscribes only its own handler.
-        /// </summary>
         private void _lanreRixService_StateChanged(object? sender, ConnectionState e)
         {
             UpdateMenuEntries();
