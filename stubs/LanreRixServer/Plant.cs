@@ -340,6 +340,12 @@ public sealed class Plant
         }
     }
 
+    /// <summary>The minimum severity a push token is registered with, else null.</summary>
+    public int? PushRegistration(string token)
+    {
+        lock (_sync) return token != null && _pushTokens.TryGetValue(token, out var r) ? r.MinSeverity : null;
+    }
+
     /// <summary>The messages kept so far, oldest first.</summary>
     public IReadOnlyList<Message> Messages
     {
