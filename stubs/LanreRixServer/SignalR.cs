@@ -97,10 +97,11 @@ sealed class SignalR
                 break;
             case "abort":
                 lock (_connections) _connections.Remove(token);
+                // As a SignalR server does, the pending long poll is ended, which completes the
+                // client's abort.
                 lock (connection)
                 {
                     connection.Tokens.ForEach(_plant.ReleaseEvents);
-                    // The pending poll ends now, as the client waits for it to stop.
                     connection.Ready.TrySetResult();
                 }
                 break;
