@@ -28,6 +28,10 @@ namespace ScadaApp.Tests
             host = await TestHost.StartAsync(dataFolder, server);
             await host.WaitForPageAsync("//DashboardPage");
             Assert.Equal(ConnectionState.Connected, host.App.LanreRixService.State);
+
+            // The login page shows the kept host with its port.
+            await host.OnUiAsync(() => Xamarin.Forms.Shell.Current.GoToAsync("//StartPage/LoginPage"));
+            await host.WaitAsync(() => host.ShownPageModel is LoginPageModel model && model.Hostname == $"127.0.0.1:{server.Port}");
         }
 
         [Fact]

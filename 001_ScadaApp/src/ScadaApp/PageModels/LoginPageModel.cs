@@ -43,7 +43,7 @@ namespace ScadaApp.PageModels
             // Missing saved credentials leave the fields null, which CanLogin treats as empty.
             Username = _settingsService.LoginCredentials?.Username;
             Password = _settingsService.LoginCredentials?.Password;
-            Hostname = _settingsService.LoginCredentials?.Host?.Host;
+            Hostname = _settingsService.LoginCredentials?.Host?.Authority;
         }
 
         /// <summary>
