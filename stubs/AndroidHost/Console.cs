@@ -4,6 +4,8 @@
 //   do <command> [text]     taps what runs the shown page model's command (with a parameter)
 //   go <route>              navigates the Shell, e.g. go //SettingsPage
 //   answer <text>           queues the answer of the next confirm or prompt dialog
+//   tap <text>              taps the shown page's button of that text (e.g. a tree node's)
+//   js <method> [text]      the shown web page's script calls the app's bridge, e.g. js OpenPlotter
 //   show                    prints the shown page model's properties
 //   sleep | resume | quit
 using System;
@@ -61,6 +63,21 @@ namespace ScadaApp.Android
                 case "resume": await _host.ResumeAsync(); return;
                 case "answer": Acr.UserDialogs.UserDialogs.Answers.Enqueue(line.Length > 7 ? line.Substring(7) : string.Empty); return;
                 case "go": await _host.Ui.InvokeAsync(() => Shell.Current.GoToAsync(parts[1])); return;
+                case "tap":
+                    await _host.Ui.InvokeAsync(() =>
+                    {
+                        var button = FindButton(Shell.Current?.CurrentPage ?? Application.Current.MainPage, line.Substring(4).Trim()) ?? throw new InvalidOperationException($"No button '{line.Substring(4).Trim()}' is shown.");
+                        Console.WriteLine($"[tap] {button.Text}");
+                        button.Command?.Execute(button.CommandParameter);
+                        return Task.CompletedTask;
+                    });
+                    return;
+                case "js":
+                    // The bridge is called off the UI thread, as a page's script calls it.
+                    var bridge = (await _host.Ui.InvokeAsync(() => Task.FromResult(_host.ShownWebView)) ?? throw new InvalidOperationException("No web page is shown.")).Bridge;
+                    var arguments = parts.Length > 2 ? new object[] { parts[2] } : null;
+                    await Task.Run(() => typeof(Services.IScadaAppWebInterface).GetMethod(parts[1], arguments == null ? Type.EmptyTypes : new[] { typeof(string) }).Invoke(bridge, arguments));
+                    return;
             }
             await _host.Ui.InvokeAsync(() =>
             {
@@ -88,6 +105,13 @@ namespace ScadaApp.Android
                 }
                 return Task.CompletedTask;
             });
+        }
+
+        private static Button FindButton(Element element, string text)
+        {
+            if (element is Button button && button.Text == text)
+                return button;
+            return ((IElementController)element).LogicalChildren.Select(child => FindButton(child, text)).FirstOrDefault(found => found != null);
         }
     }
 }

@@ -1,14 +1,17 @@
 // Stand-in of the Android head's start (002_ScadaApp/.../MainActivity.cs): does what OnCreate does,
 // in its order, on this machine, then drives the Application lifecycle and prints what is shown.
 using System;
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.IO;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using ScadaApp.Android.PlatformInterfaces;
+using ScadaApp.Customizations.Utility;
 using ScadaApp.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using SkiaSharp;
 
 namespace ScadaApp.Android
 {
@@ -46,6 +49,16 @@ namespace ScadaApp.Android
         public string ShownPage { get; private set; }
 
         public event EventHandler<string> PageShown;
+
+        /// <summary>
+        /// The renderer of the shown page's web view, if it has one.
+        /// </summary>
+        public WebViewRenderer ShownWebView => FindWebView((App.MainPage as Shell)?.CurrentPage ?? App.MainPage);
+
+        /// <summary>
+        /// The server images (ScadaDAVImageSource) the shown pages loaded, by address.
+        /// </summary>
+        public ConcurrentDictionary<Uri, SKBitmap> Images { get; } = new ConcurrentDictionary<Uri, SKBitmap>();
 
         /// <summary>
         /// The model of the page shown (the Shell's current page, else the main page).
@@ -140,6 +153,7 @@ namespace ScadaApp.Android
             else
             {
                 Show(page.GetType().Name, page.Title);
+                Render(page);
             }
             ((IPageController)page).SendAppearing();
         }
@@ -152,6 +166,64 @@ namespace ScadaApp.Android
             ((IShellContentController)content).GetOrCreateContent();
             var page = shell.CurrentPage;
             Show(shell.CurrentState?.Location?.ToString(), page?.Title);
+            Render(page);
+        }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Element, object> s_rendered = new System.Runtime.CompilerServices.ConditionalWeakTable<Element, object>();
+
+        /// <summary>
+        /// What the platform renderers do for the views that have a stand-in here, for the page and
+        /// each view added to it later: a web view gets its renderer, an image whose source is a
+        /// ScadaDAVImageSource is loaded through the image source handler.
+        /// </summary>
+        private void Render(Element element)
+        {
+            if (element == null || s_rendered.TryGetValue(element, out _))
+                return;
+            s_rendered.Add(element, null);
+            switch (element)
+            {
+                case Page page:
+                    page.DescendantAdded += (s, e) => Render(e.Element);
+                    break;
+                case Controls.WebView webView:
+                    WebViewRenderer.Attach(webView);
+                    break;
+                case Image image:
+                    image.PropertyChanged += (s, e) =>
+                    {
+                        if (e.PropertyName == Image.SourceProperty.PropertyName)
+                            LoadImage(image.Source);
+                    };
+                    LoadImage(image.Source);
+                    break;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                Render(child);
+        }
+
+        private async void LoadImage(ImageSource source)
+        {
+            if (!(source is ScadaDAVImageSource scadaDavImageSource) || scadaDavImageSource.Uri == null)
+                return;
+            var bitmap = await ScadaDavImageSourceHandler.LoadImageAsync(source);
+            Images[scadaDavImageSource.Uri] = bitmap;
+            Console.WriteLine($"[image] {scadaDavImageSource.Uri} {bitmap.Width}x{bitmap.Height}");
+        }
+
+        private static WebViewRenderer FindWebView(Element element)
+        {
+            if (element == null)
+                return null;
+            if (element is Controls.WebView webView)
+                return WebViewRenderer.Of(webView);
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                var found = FindWebView(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         private void Show(string location, string title)

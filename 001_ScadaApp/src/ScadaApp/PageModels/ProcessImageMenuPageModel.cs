@@ -113,8 +113,9 @@ namespace ScadaApp.PageModels
         relativeUrl = pathParts[1];
       }
 
-      var uri = new UriBuilder(path) { Query = relativeUrl };
-      // Relative paths get the scheme, host and port of the connected server.
+      // Relative paths get the scheme, host and port of the connected server (UriBuilder alone
+      // takes no path without a host on .NET).
+      var uri = new UriBuilder(new Uri(LanreRixService.Credentials.Host, path)) { Query = relativeUrl };
       if (string.IsNullOrEmpty(uri.Host))
       {
         uri.Scheme = LanreRixService.Credentials.Host.Scheme;

@@ -167,8 +167,26 @@ namespace ScadaApp.Pages.Browser
 			set => base.BindingContext = value;
 		}
 
+		/// <summary>
+		/// The page's script calls arrive on the bridge's thread; each runs the app's own action on
+		/// the main thread: the page's busy indicator, the Shell route of that page, or the logout
+		/// the settings page runs.
+		/// </summary>
 		private void OnJsMethodCall(object sender, InvokeMethodArgs args)
 		{
+			var errorHandler = new ErrorHandlerNotificator(BindingContext.Notificator);
+			Device.BeginInvokeOnMainThread(() =>
+			{
+				switch (args.MethodName)
+				{
+					case "ShowLoadingIndicator": BindingContext.IsBusy = true; break;
+					case "HideLoadingIndicator": BindingContext.IsBusy = false; break;
+					case "OpenPlotter": BindingContext.Navigator.NavigateToAsync("//PlotterPage").FireAndForgetAsyncSafe(errorHandler); break;
+					case "OpenMessageList": BindingContext.Navigator.NavigateToAsync("//MessagelistPage").FireAndForgetAsyncSafe(errorHandler); break;
+					case "OpenPlantExplorer": BindingContext.Navigator.NavigateToAsync("//PlantexplorerPage").FireAndForgetAsyncSafe(errorHandler); break;
+					case "Logout": PageModelFactory.Container.Resolve<SettingsPageModel>().LogoutCommand.Execute(null); break;
+				}
+			});
 		}
 
 		private void OnEvalRequested(object sender, EvalRequested args)
