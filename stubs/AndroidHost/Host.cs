@@ -141,6 +141,8 @@ namespace ScadaApp.Android
             var page = App.MainPage;
             if (page is Shell shell)
             {
+                // The views of each page get their renderers as the page is made, before it appears.
+                Render(shell);
                 // What a Shell renderer does: it builds the current content's page and sends its
                 // lifecycle events.
                 shell.PropertyChanged += (s, e) =>

@@ -41,7 +41,7 @@ namespace ScadaApp.Tests
         }
 
         [Fact]
-        public async Task BeforeServer72TheSessionTravelsAsParameter_AndTheEGemDashboardIsShown()
+        public async Task OnOlderServersTheSessionTravelsAsParameter_TheEGemDashboardIsShown_AndAnImageOpensInTheSvgContainer()
         {
             await using var server = await StandInServer.StartAsync(new ServerSettings { Port = 0, Version = "6.0.3" });
             var host = await TestHost.StartAsync(server: server);
@@ -51,7 +51,20 @@ namespace ScadaApp.Tests
 
             await GoAsync(host, "//EGemDashboardPage");
             var page = await WaitForWebPageAsync(host, "e-gem Dashboard");
-            Assert.Contains("sessionid=" + host.App.LanreRixService.SessionId, page.Url);
+            var sessionId = host.App.LanreRixService.SessionId;
+            Assert.Contains("sessionid=" + sessionId, page.Url);
+
+            // Before 7.0 a process image opens in the server's SVG container page.
+            await GoAsync(host, "//VisualisationPage");
+            await WaitForWebPageAsync(host, "Visualisation");
+            await host.RunCommandAsync<VisualisationPageModel>(m => m.OpenProcessImageMenuCommand);
+            await host.WaitForPageAsync("//VisualisationPage/ProcessImageMenuPage");
+            var menu = (ProcessImageMenuPageModel)host.ShownPageModel;
+            await host.WaitAsync(() => menu.ProcessimageMenu.Count == 2);
+            await host.Ui.InvokeAsync(() => menu.OpenMenuItemAsync(menu.ProcessimageMenu[0]));
+            await host.WaitAsync(() => host.ShownWebView?.EvaluatedScripts.Any(script => script.StartsWith("window.open(")) == true);
+            Assert.Contains($"window.open('/scada/CreateSVGContainer.aspx?svg=/LanreRix/images/overview.svg\\u0026sessionid={sessionId}', 'target_SVGFrame');",
+                host.ShownWebView.EvaluatedScripts);
         }
 
         [Fact]

@@ -87,7 +87,8 @@ namespace ScadaApp.PageModels.Browser
                 return;
             }
 
-            Evaluate("window.open(" + ToJsString("/scada/CreateSVGContainer.aspx?svg=/LanreRix/" + path + "&sessionid=" + LanreRixService.SessionId)
+            // The path comes from the menu already absolute (under /LanreRix/ on these servers).
+            Evaluate("window.open(" + ToJsString("/scada/CreateSVGContainer.aspx?svg=" + path + "&sessionid=" + LanreRixService.SessionId)
                 + ", " + ToJsString(targetFrame == string.Empty ? "target_SVGFrame" : targetFrame) + ");");
         }
     }
