@@ -23,13 +23,10 @@ namespace ScadaApp.Tests
             var settings = await OpenSettingsAsync(host);
             Assert.Equal("Stand-in plant", settings.ProjectName);
 
-            await host.OnUiAsync(() =>
-            {
-                settings.TogglePushNotificationsCommand.Execute(null);
-                settings.SelectedMessageCategory = settings.MessageCategories.Single(c => c.Severity == 600);
-                return true;
-            });
             var token = await host.PushNotificationService.GetTokenAsync();
+            await host.RunCommandAsync<SettingsPageModel>(m => m.TogglePushNotificationsCommand);
+            await host.WaitAsync(() => server.Plant.PushRegistration(token) == 800);
+            await host.OnUiAsync(() => settings.SelectedMessageCategory = settings.MessageCategories.Single(c => c.Severity == 600));
             await host.WaitAsync(() => server.Plant.PushRegistration(token) == 600);
 
             // A push below the minimum severity is not delivered, one that meets it is.
