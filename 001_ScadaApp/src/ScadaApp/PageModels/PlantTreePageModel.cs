@@ -107,7 +107,7 @@ namespace ScadaApp.PageModels
 
     private bool CanRefresh(object arg)
     {
-      return true;
+      return !IsBusy;
     }
 
 

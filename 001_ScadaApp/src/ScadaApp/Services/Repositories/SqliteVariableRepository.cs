@@ -162,7 +162,9 @@ namespace ScadaApp.Services.Repositories
                             idFilter.Add((long?)filter.Value);
                             break;
                         case "PVType":
-                            pvTypeFilter.Add((PVTypes)filter.Value);
+                            // The search passes the type's number as text, so it is converted
+                            // rather than unboxed.
+                            pvTypeFilter.Add((PVTypes)Convert.ToInt32(filter.Value, System.Globalization.CultureInfo.InvariantCulture));
                             break;
                         case "Plant":
                             plantFilter.Add((string)filter.Value);
