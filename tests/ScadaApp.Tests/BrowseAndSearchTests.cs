@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using ScadaApp.Android;
-using ScadaApp.Models;
 using ScadaApp.PageModels;
 using ScadaApp.ViewModels;
 using Xamarin.Essentials;
@@ -13,9 +12,9 @@ namespace ScadaApp.Tests
     public class BrowseAndSearchTests
     {
         /// <summary>Logs in and opens the search page from the manual values page, as a user does.</summary>
-        private static async Task<Host> OpenSearchPageAsync(string dataFolder = null)
+        private static async Task<Host> OpenSearchPageAsync()
         {
-            var host = await TestHost.StartLoggedInAsync(dataFolder: dataFolder);
+            var host = await TestHost.StartLoggedInAsync();
             await host.OnUiAsync(() => Shell.Current.GoToAsync("//ManualValuesPage"));
             await host.WaitForPageAsync("//ManualValuesPage");
             await host.RunCommandAsync<ManualValuesPageModel>(m => m.OpenSearchPageCommand);
