@@ -1,10 +1,12 @@
 // Stand-in of the Android head's screen: the user's taps and typing come as lines on standard
 // input, run on the UI thread against the page that is shown:
 //   set <property> <text>   types the text into the shown page model's property
-//   do <command> [text]     taps what runs the shown page model's command (with a parameter)
+//   do <command> [text]     taps what runs the shown page model's command (with a parameter;
+//                           <collection property>[<index>] passes that item of the collection)
 //   go <route>              navigates the Shell, e.g. go //SettingsPage
 //   answer <text>           queues the answer of the next confirm or prompt dialog
 //   show                    prints the shown page model's properties
+//   list <property>         prints each item of a collection property of the shown page model
 //   sleep | resume | quit
 using System;
 using System.Linq;
@@ -74,7 +76,11 @@ namespace ScadaApp.Android
                         break;
                     case "do":
                         var command = (ICommand)model.GetType().GetProperty(parts[1]).GetValue(model);
-                        var parameter = parts.Length > 2 ? parts[2] : null;
+                        object parameter = parts.Length > 2 ? parts[2] : null;
+                        // "<collection property>[<index>]" passes that item, as a tap on a list row does.
+                        var row = System.Text.RegularExpressions.Regex.Match(parts.Length > 2 ? parts[2] : string.Empty, @"^(\w+)\[(\d+)\]$");
+                        if (row.Success)
+                            parameter = ((System.Collections.IEnumerable)model.GetType().GetProperty(row.Groups[1].Value).GetValue(model)).Cast<object>().ElementAt(int.Parse(row.Groups[2].Value));
                         Console.WriteLine(command.CanExecute(parameter) ? $"[tap] {parts[1]}" : $"[tap] {parts[1]} (disabled)");
                         if (command.CanExecute(parameter))
                             command.Execute(parameter);
@@ -82,6 +88,13 @@ namespace ScadaApp.Android
                     case "show":
                         foreach (var p in model.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !typeof(ICommand).IsAssignableFrom(p.PropertyType)))
                             Console.WriteLine($"  {p.Name} = {p.GetValue(model)}");
+                        break;
+                    case "list":
+                        var index = 0;
+                        foreach (var item in (System.Collections.IEnumerable)model.GetType().GetProperty(parts[1]).GetValue(model))
+                            Console.WriteLine($"  [{index++}] " + string.Join(", ", item.GetType().GetProperties()
+                                .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType.IsValueType || p.PropertyType == typeof(string) || p.Name == "ProcessVariable"))
+                                .Select(p => p.Name == "ProcessVariable" ? $"Variable={((dynamic)p.GetValue(item))?.Id} {((dynamic)p.GetValue(item))?.Tag}" : $"{p.Name}={p.GetValue(item)}")));
                         break;
                     default:
                         throw new InvalidOperationException($"Unknown: {line}");

@@ -1,7 +1,8 @@
 // Stands in for SKCanvasView and SKPaintSurfaceEventArgs of the SkiaSharp.Views.Forms package.
-// There is no screen: InvalidateSurface makes a real SKSurface the size of the view (400x300
-// while the view has no size yet), raises PaintSurface on it at once, and keeps a snapshot of what
-// was painted in LastSnapshot, so a host or test can read the drawn pixels.
+// There is no screen: InvalidateSurface asks for one paint on the UI thread, as a real view paints
+// at its next frame (invalidations before it are drawn together). The paint makes a real SKSurface
+// the size of the view (400x300 while the view has no size yet), raises PaintSurface on it and keeps
+// a snapshot of what was painted in LastSnapshot, so a host or test can read the drawn pixels.
 using System;
 using SkiaSharp;
 using Xamarin.Forms;
@@ -28,6 +29,7 @@ namespace SkiaSharp.Views.Forms
 
         readonly object gate = new object();
         SKImage lastSnapshot;
+        bool paintPending;
 
         public event EventHandler<SKPaintSurfaceEventArgs> PaintSurface;
 
@@ -39,12 +41,24 @@ namespace SkiaSharp.Views.Forms
 
         public void InvalidateSurface()
         {
+            lock (gate)
+            {
+                if (paintPending)
+                    return;
+                paintPending = true;
+            }
+            Device.BeginInvokeOnMainThread(Paint);
+        }
+
+        void Paint()
+        {
             var width = Width > 0 ? (int)Math.Ceiling(Width) : UnsizedWidth;
             var height = Height > 0 ? (int)Math.Ceiling(Height) : UnsizedHeight;
             var info = new SKImageInfo(width, height, SKImageInfo.PlatformColorType, SKAlphaType.Premul);
 
             lock (gate)
             {
+                paintPending = false;
                 using (var surface = SKSurface.Create(info))
                 {
                     PaintSurface?.Invoke(this, new SKPaintSurfaceEventArgs(surface, info));

@@ -83,9 +83,9 @@ namespace ScadaApp.Services
             }
 
             // This reads from the cache only, with preferCached set, so the archive is not queried
-            // a second time. Tick zero as the start and a limit of 1 yield the newest value at or
-            // before timestamp.
-            return (await GetAsync(processVariable, new DateTime(0, DateTimeKind.Utc), timestamp, 1, ValueResolution.Raw, true).Cf()).FirstOrDefault();
+            // a second time. The cached read is not bounded by the range and comes newest first,
+            // so the first value at or before timestamp is the newest one.
+            return (await GetAsync(processVariable, new DateTime(0, DateTimeKind.Utc), timestamp, int.MaxValue, ValueResolution.Raw, true).Cf()).FirstOrDefault(value => value.Timestamp <= timestamp);
         }
 
         public async Task<Collection<IValue>> GetAsync(IEnumerable<Variable> variables, DateTime begin, DateTime end, int limit, ValueResolution resolution, bool preferCached = false)

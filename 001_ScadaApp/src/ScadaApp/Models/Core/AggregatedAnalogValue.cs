@@ -44,6 +44,9 @@ namespace ScadaApp.Models.Core
             CurrentValue = (double?)valueDto.Value;
             CurrentValueMinimum = valueDto.Minimum;
             CurrentValueMaximum = valueDto.Maximum;
+            // Setting the values above marks the value as changed locally; a value built from the
+            // service starts in sync, as the other value types reset it.
+            SynchronizationState.Reset();
         }
 
         /// <summary>

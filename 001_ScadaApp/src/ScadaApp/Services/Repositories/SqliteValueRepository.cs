@@ -1435,6 +1435,9 @@ SELECT
                     command.Parameters.Add("@changed_localy", state.ChangedLocaly);
                     command.Parameters.Add("@deleted_localy", state.DeletedLocaly);
                     state.Id = (long)command.ExecuteScalar();
+                    // As for a state read back (ReadSynchroniztationState), later flag changes,
+                    // such as the reset after an upload, are written back to its row.
+                    state.PropertyChanged += (object sender, PropertyChangedEventArgs args) => Update(state);
                 }
             }
         }
