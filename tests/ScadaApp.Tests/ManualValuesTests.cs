@@ -9,6 +9,7 @@ using ScadaApp.Models.Core;
 using ScadaApp.PageModels;
 using ScadaApp.Pages;
 using ScadaApp.Services;
+using ScadaApp.Services.Repositories;
 using ScadaApp.ViewModels;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
@@ -77,13 +78,113 @@ namespace ScadaApp.Tests
             await host.EnterAsync(input, reading.ToString("0.0"));
             await host.WaitAsync(() => host.ShownPageModel is ProcessVariableDetailPageModel next && next.Id == new VariableId(104));
 
-            await host.OnUiAsync(() => Shell.Current.GoToAsync("//ManualValuesPage"));
-            await host.WaitForPageAsync("//ManualValuesPage");
-            await host.WaitAsync(() => ((ManualValuesPageModel)host.ShownPageModel).UploadLocalValueInputsCommand.CanExecute(null));
-            await host.RunCommandAsync<ManualValuesPageModel>(m => m.UploadLocalValueInputsCommand);
-            await host.WaitAsync(() => !values.HasUnsynchronizedValues);
+            await host.UploadAsync();
             Assert.Contains(server.Plant.GetRawValues(101), v => v.Timestamp.UtcDateTime == analogAt && (double?)v.Value == 71.5);
             Assert.Contains(server.Plant.GetRawValues(103), v => v.Timestamp.UtcDateTime == input.Timestamp.ToUniversalTime() && v.MeterReading == reading);
+        }
+
+        [Fact]
+        public async Task TheInputRefusesWhatItsChecksFind_AndAsksBeforeALowerMeterReading()
+        {
+            var server = await TestHost.Server;
+            var host = await TestHost.StartLoggedInAsync(server);
+            var list = await host.OpenListAsync(1);
+            await host.OpenDetailAsync(list, 0);
+            var input = await host.OpenInputAsync();
+            await host.EnterAsync(input, "abc");
+            await host.EnterAsync(input, "120.5");
+            Assert.EndsWith("[alert] The input is not a number. [OK]", TestHost.ShownDialogs()[^2]);
+            Assert.EndsWith("[alert] The value must be between 0 and 120. [OK]", TestHost.ShownDialogs()[^1]);
+
+            list = await host.OpenListAsync(2);
+            await host.OpenDetailAsync(list, 0);
+            input = await host.OpenInputAsync();
+            var newest = server.Plant.GetRawValues(103).Last();
+            await host.EnterAsync(input, (newest.MeterReading - 1).ToString());
+            await host.WaitAsync(() => TestHost.ShownDialogs().Last().StartsWith("[confirm] The meter reading is lower than the previous one."));
+            Assert.EndsWith("-> Cancel", TestHost.ShownDialogs().Last());
+            // A reading at or before the newest value is refused.
+            await host.OnUiAsync(() => input.TimestampTime = newest.Timestamp.LocalDateTime.TimeOfDay - TimeSpan.FromMinutes(1));
+            await host.EnterAsync(input, (newest.MeterReading + 1).ToString());
+            await host.WaitAsync(() => TestHost.ShownDialogs().Last() == "[alert] There is already a newer value. [OK]");
+
+            Assert.StartsWith("//ManualValuesPage/VariableListPage/VariableDetailsPage/ValueInputPage", host.ShownPage);
+            Assert.False(PageModelFactory.Container.Resolve<IValueService>().HasUnsynchronizedValues);
+        }
+
+        [Fact]
+        public async Task AValueIsEditedAndAnotherDeleted_AndTheUploadChangesAndDeletesThemOnTheServer()
+        {
+            var server = await TestHost.Server;
+            var host = await TestHost.StartLoggedInAsync(server);
+            var list = await host.OpenListAsync(1);
+            var detail = await host.OpenDetailAsync(list, 1);
+            DateTime edited = detail.Values[1].Timestamp.Value, deleted = detail.Values[2].Timestamp.Value;
+
+            var edit = await host.OpenEditAsync(detail, 1);
+            Assert.Equal(edited, edit.Timestamp);
+            await host.OnUiAsync(() => edit.ValueInput = "10.5");
+            await host.RunCommandAsync<ProcessValueEditPageModel>(m => m.SaveValueCommand);
+            Assert.EndsWith("[alert] The value must be between 0 and 10. [OK]", TestHost.ShownDialogs().Last());
+            await host.OnUiAsync(() => edit.ValueInput = "4.25");
+            await host.RunCommandAsync<ProcessValueEditPageModel>(m => m.SaveValueCommand);
+            await host.WaitAsync(() => detail.Values.Any(v => v.Timestamp == edited && v.Value == "4.25" && !v.IsSynchronized));
+
+            edit = await host.OpenEditAsync(detail, 2);
+            Assert.Equal(deleted, edit.Timestamp);
+            await host.RunCommandAsync<ProcessValueEditPageModel>(m => m.DeleteCommand);
+            await host.WaitAsync(() => host.ShownPageModel == detail && !detail.IsBusy);
+
+            await host.UploadAsync();
+            Assert.Contains(server.Plant.GetRawValues(102), v => v.Timestamp.UtcDateTime == edited.ToUniversalTime() && (double?)v.Value == 4.25);
+            Assert.DoesNotContain(server.Plant.GetRawValues(102), v => v.Timestamp.UtcDateTime == deleted.ToUniversalTime());
+            Assert.DoesNotContain(PageModelFactory.Container.Resolve<IProcessVariableValueRepository>().Get(new VariableId(102), ValueResolution.Raw), v => v.Timestamp == deleted);
+        }
+
+        [Fact]
+        public async Task DownloadedReferenceValuesServeListsVariablesValuesAndEntryOffline_AndTheUploadSendsTheEntryOnlineAgain()
+        {
+            var server = await TestHost.Server;
+            var host = await TestHost.StartLoggedInAsync(server);
+            await host.OnUiAsync(() => Shell.Current.GoToAsync("//ManualValuesPage"));
+            await host.WaitForPageAsync("//ManualValuesPage");
+            var manualValues = await host.OnUiAsync(() => (ManualValuesPageModel)host.ShownPageModel);
+            await host.WaitAsync(() => manualValues.DownloadReferenceValuesCommand.CanExecute(null));
+            var before = UserDialogs.LastToast;
+            await host.RunCommandAsync<ManualValuesPageModel>(m => m.DownloadReferenceValuesCommand);
+            await host.WaitAsync(() => UserDialogs.LastToast != before, 60);
+            Assert.Equal("Reference values were downloaded.", UserDialogs.LastToast.Message);
+
+            DateTime entered;
+            try
+            {
+                Connectivity.SetNetworkAccess(NetworkAccess.None);
+                await host.WaitAsync(() => host.App.LanreRixService.State != ConnectionState.Connected);
+                await host.RunCommandAsync<ManualValuesPageModel>(m => m.RefreshListCommand);
+                await host.WaitAsync(() => manualValues.ProcessVariableLists.Count == 2 && !manualValues.IsBusy);
+
+                var list = await host.OpenListAsync(1);
+                Assert.Equal(new long[] { 101, 102, 105 }, list.List.Select(item => (long)item.ProcessVariable.Id));
+                var newest = server.Plant.GetRawValues(101).Last();
+                Assert.Equal(newest.Timestamp.UtcDateTime, list.List[0].Timestamp.Value.ToUniversalTime());
+                var detail = await host.OpenDetailAsync(list, 0);
+                Assert.Equal(server.Plant.GetRawValues(101).Reverse().Take(20).Select(v => v.Timestamp.UtcDateTime), detail.Values.Select(v => v.Timestamp.Value.ToUniversalTime()));
+
+                var input = await host.OpenInputAsync();
+                entered = input.Timestamp.ToUniversalTime();
+                await host.EnterAsync(input, "68.5");
+                await host.WaitAsync(() => host.ShownPageModel is ProcessVariableDetailPageModel next && next.Id == new VariableId(102));
+                Assert.True(PageModelFactory.Container.Resolve<IValueService>().HasUnsynchronizedValues);
+                Assert.DoesNotContain(server.Plant.GetRawValues(101), v => v.Timestamp.UtcDateTime == entered);
+            }
+            finally
+            {
+                Connectivity.SetNetworkAccess(NetworkAccess.Internet);
+            }
+
+            await host.WaitAsync(() => host.App.LanreRixService.State == ConnectionState.Connected, 30);
+            await host.UploadAsync();
+            Assert.Contains(server.Plant.GetRawValues(101), v => v.Timestamp.UtcDateTime == entered && (double?)v.Value == 68.5);
         }
 
         static SKCanvasView PlotCanvas()
@@ -150,6 +251,27 @@ namespace ScadaApp.Tests
             var input = await host.OnUiAsync(() => (ManualValueInputPageModel)host.ShownPageModel);
             await host.WaitAsync(() => input.ProcessVariable != null && (input.PlotterViewModel == null || input.PlotterViewModel.Graphs[0].Points.Count > 0));
             return input;
+        }
+
+        public static async Task<ProcessValueEditPageModel> OpenEditAsync(this Host host, ProcessVariableDetailPageModel detail, int index)
+        {
+            await host.RunCommandAsync<ProcessVariableDetailPageModel>(m => m.OpenProcessValueEditPageCommand, detail.Values[index]);
+            await host.WaitForPageAsync("//ManualValuesPage/VariableListPage/VariableDetailsPage/ValueEditPage");
+            var edit = await host.OnUiAsync(() => (ProcessValueEditPageModel)host.ShownPageModel);
+            await host.WaitAsync(() => edit.ProcessValue != null);
+            return edit;
+        }
+
+        public static async Task UploadAsync(this Host host)
+        {
+            await host.OnUiAsync(() => Shell.Current.GoToAsync("//ManualValuesPage"));
+            await host.WaitForPageAsync("//ManualValuesPage");
+            await host.WaitAsync(() => ((ManualValuesPageModel)host.ShownPageModel).UploadLocalValueInputsCommand.CanExecute(null));
+            var before = UserDialogs.LastToast;
+            await host.RunCommandAsync<ManualValuesPageModel>(m => m.UploadLocalValueInputsCommand);
+            await host.WaitAsync(() => UserDialogs.LastToast != before);
+            Assert.Equal("Local inputs were uploaded.", UserDialogs.LastToast.Message);
+            Assert.False(PageModelFactory.Container.Resolve<IValueService>().HasUnsynchronizedValues);
         }
 
         public static async Task EnterAsync(this Host host, ManualValueInputPageModel input, string value)

@@ -28,10 +28,11 @@ namespace ScadaApp.PageModels
         string _unit;
         readonly ObservableCollection<ProcessVariableValueViewModel> _valuesRw;
         /// <summary>
-        /// This Mutex has thread affinity. WaitOne and ReleaseMutex must run on the same thread,
-        /// and after an await that holds only if execution resumes on the UI thread.
+        /// Lets one load or refresh run at a time, also when both run on the UI thread (the Shell
+        /// applies the page's query again when it is shown again, and then the next variable's),
+        /// so the last variable asked for is the one shown.
         /// </summary>
-        readonly Mutex _loadAsyncLock = new Mutex();
+        readonly SemaphoreSlim _loadAsyncLock = new SemaphoreSlim(1);
 
         public ProcessVariableDetailPageModel(INavigationService navigator, 
             INotificationService notificator, 
@@ -118,9 +119,9 @@ namespace ScadaApp.PageModels
         
         async Task LoadAsync(VariableId id)
         {
+            await _loadAsyncLock.WaitAsync();
             try 
             {
-                _loadAsyncLock.WaitOne();
                 _processVariable = await _elementService.FindProcessVariableAsync(id);
                 Id = _processVariable.Id;
                 Type = _processVariable.Type;
@@ -128,14 +129,13 @@ namespace ScadaApp.PageModels
                 Plant = _processVariable.Plant;
                 Signal = _processVariable.Signal;
                 Unit = _processVariable.Unit;
-                // RefreshValuesAsync waits on the same mutex that is already held here. A Mutex is
-                // re-entrant on its owning thread, so this does not block there.
-                await RefreshValuesAsync();
             }
             finally 
             {
-                _loadAsyncLock.ReleaseMutex();
+                _loadAsyncLock.Release();
             }
+            // RefreshValuesAsync takes the lock itself, so it runs after it is released here.
+            await RefreshValuesAsync();
         }
 
         # region RefreshValuesCommand
@@ -156,9 +156,9 @@ namespace ScadaApp.PageModels
 
         async Task RefreshValuesAsync () 
         {
+            await _loadAsyncLock.WaitAsync();
             try
             {
-                _loadAsyncLock.WaitOne();
                 IsBusy = true;
                 // The list is cleared both before and after the fetch, so readings added in
                 // between are not shown twice.
@@ -180,7 +180,7 @@ namespace ScadaApp.PageModels
             finally
             {
                 IsBusy = false;
-                _loadAsyncLock.ReleaseMutex();
+                _loadAsyncLock.Release();
             }
         }
         #endregion

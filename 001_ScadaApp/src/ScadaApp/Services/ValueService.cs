@@ -100,6 +100,9 @@ namespace ScadaApp.Services
                 lock (_processValueRepository.Lock)
                 {
                     Collection<IValue> cachedValues = _processValueRepository.Get(variables.Select((Variable v) => v.Id), resolution);
+                    // Values deleted on the device are reconciled too, so that the archive does not
+                    // bring them back before the deletion is pushed.
+                    cachedValues.AddRange(_processValueRepository.GetUnsynchronizedValues().Where(it => it.SynchronizationState.DeletedLocaly && it.Resolution == resolution && variables.Any(v => v.Id == it.VariableId)).ToArray());
                     Reconcile(onlineValues, cachedValues);
                 }
             }
@@ -138,6 +141,7 @@ namespace ScadaApp.Services
                 lock (_processValueRepository.Lock)
                 {
                     Collection<IValue> cachedValues = _processValueRepository.Get(variable.Id, resolution);
+                    cachedValues.AddRange(_processValueRepository.GetUnsynchronizedValues().Where(it => it.SynchronizationState.DeletedLocaly && it.Resolution == resolution && it.VariableId == variable.Id).ToArray());
                     Reconcile(onlineValues, cachedValues);
                 }
             }
@@ -206,7 +210,8 @@ namespace ScadaApp.Services
             var datachanged = values.Where(it => it.SynchronizationState.ChangedLocaly);
             if (datachanged.Count() > 0) { await _lanreRixService.ChangeArchiveValuesAsync(datachanged).Cf(); }
 
-            var deletedValues = values.Where(it => it.SynchronizationState.DeletedLocaly);
+            // Taken before the delete call, which resets the flags this filter reads.
+            var deletedValues = values.Where(it => it.SynchronizationState.DeletedLocaly).ToArray();
             if (deletedValues.Count() > 0)
             {
                 await _lanreRixService.DeleteArchiveValuesAsync(deletedValues).Cf();
@@ -312,10 +317,10 @@ namespace ScadaApp.Services
 
             if (cachedValue != null && onlineValue != null)
             {
-                // A value edited on the device keeps its local content until it is pushed, so
-                // local edits win over the archive. Otherwise the server content is loaded into
-                // the existing cached instance rather than swapping in the online object.
-                if (!cachedValue.SynchronizationState.ChangedLocaly && cachedValue != onlineValue)
+                // A value edited or deleted on the device keeps its local content until it is
+                // pushed, so local edits win over the archive. Otherwise the server content is
+                // loaded into the existing cached instance rather than swapping in the online object.
+                if (!cachedValue.SynchronizationState.ChangedLocaly && !cachedValue.SynchronizationState.DeletedLocaly && cachedValue != onlineValue)
                 {
                     cachedValue.Load(onlineValue);
                 }
@@ -349,7 +354,7 @@ namespace ScadaApp.Services
 
                 if (cachedValue != null && onlineValue != null)
                 {
-                    if (!cachedValue.SynchronizationState.ChangedLocaly && cachedValue != onlineValue)
+                    if (!cachedValue.SynchronizationState.ChangedLocaly && !cachedValue.SynchronizationState.DeletedLocaly && cachedValue != onlineValue)
                     {
                         cachedValue.Load(onlineValue);
                     }
