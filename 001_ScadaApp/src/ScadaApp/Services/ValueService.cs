@@ -83,9 +83,9 @@ namespace ScadaApp.Services
             }
 
             // This reads from the cache only, with preferCached set, so the archive is not queried
-            // a second time. Tick zero as the start and a limit of 1 yield the newest value at or
-            // before timestamp.
-            return (await GetAsync(processVariable, new DateTime(0, DateTimeKind.Utc), timestamp, 1, ValueResolution.Raw, true).Cf()).FirstOrDefault();
+            // a second time. The cached read is not bounded by the range and comes newest first,
+            // so the first value at or before timestamp is the newest one.
+            return (await GetAsync(processVariable, new DateTime(0, DateTimeKind.Utc), timestamp, int.MaxValue, ValueResolution.Raw, true).Cf()).FirstOrDefault(value => value.Timestamp <= timestamp);
         }
 
         public async Task<Collection<IValue>> GetAsync(IEnumerable<Variable> variables, DateTime begin, DateTime end, int limit, ValueResolution resolution, bool preferCached = false)
@@ -100,6 +100,9 @@ namespace ScadaApp.Services
                 lock (_processValueRepository.Lock)
                 {
                     Collection<IValue> cachedValues = _processValueRepository.Get(variables.Select((Variable v) => v.Id), resolution);
+                    // Values deleted on the device are reconciled too, so that the archive does not
+                    // bring them back before the deletion is pushed.
+                    cachedValues.AddRange(_processValueRepository.GetUnsynchronizedValues().Where(it => it.SynchronizationState.DeletedLocaly && it.Resolution == resolution && variables.Any(v => v.Id == it.VariableId)).ToArray());
                     Reconcile(onlineValues, cachedValues);
                 }
             }
@@ -138,6 +141,7 @@ namespace ScadaApp.Services
                 lock (_processValueRepository.Lock)
                 {
                     Collection<IValue> cachedValues = _processValueRepository.Get(variable.Id, resolution);
+                    cachedValues.AddRange(_processValueRepository.GetUnsynchronizedValues().Where(it => it.SynchronizationState.DeletedLocaly && it.Resolution == resolution && it.VariableId == variable.Id).ToArray());
                     Reconcile(onlineValues, cachedValues);
                 }
             }
@@ -206,7 +210,8 @@ namespace ScadaApp.Services
             var datachanged = values.Where(it => it.SynchronizationState.ChangedLocaly);
             if (datachanged.Count() > 0) { await _lanreRixService.ChangeArchiveValuesAsync(datachanged).Cf(); }
 
-            var deletedValues = values.Where(it => it.SynchronizationState.DeletedLocaly);
+            // Taken before the delete call, which resets the flags this filter reads.
+            var deletedValues = values.Where(it => it.SynchronizationState.DeletedLocaly).ToArray();
             if (deletedValues.Count() > 0)
             {
                 await _lanreRixService.DeleteArchiveValuesAsync(deletedValues).Cf();
@@ -312,10 +317,10 @@ namespace ScadaApp.Services
 
             if (cachedValue != null && onlineValue != null)
             {
-                // A value edited on the device keeps its local content until it is pushed, so
-                // local edits win over the archive. Otherwise the server content is loaded into
-                // the existing cached instance rather than swapping in the online object.
-                if (!cachedValue.SynchronizationState.ChangedLocaly && cachedValue != onlineValue)
+                // A value edited or deleted on the device keeps its local content until it is
+                // pushed, so local edits win over the archive. Otherwise the server content is
+                // loaded into the existing cached instance rather than swapping in the online object.
+                if (!cachedValue.SynchronizationState.ChangedLocaly && !cachedValue.SynchronizationState.DeletedLocaly && cachedValue != onlineValue)
                 {
                     cachedValue.Load(onlineValue);
                 }
@@ -349,7 +354,7 @@ namespace ScadaApp.Services
 
                 if (cachedValue != null && onlineValue != null)
                 {
-                    if (!cachedValue.SynchronizationState.ChangedLocaly && cachedValue != onlineValue)
+                    if (!cachedValue.SynchronizationState.ChangedLocaly && !cachedValue.SynchronizationState.DeletedLocaly && cachedValue != onlineValue)
                     {
                         cachedValue.Load(onlineValue);
                     }
