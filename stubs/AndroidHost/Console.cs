@@ -1,9 +1,11 @@
 // Stand-in of the Android head's screen: the user's taps and typing come as lines on standard
 // input, run on the UI thread against the page that is shown:
 //   set <property> <text>   types the text into the shown page model's property
-//   do <command> [text]     taps what runs the shown page model's command (with a parameter)
+//   do <command> [text]     taps what runs the shown page model's command (with a parameter;
+//                           @<list>[<n>] taps the n-th row of the model's list property)
 //   go <route>              navigates the Shell, e.g. go //SettingsPage
 //   answer <text>           queues the answer of the next confirm or prompt dialog
+//   network <none|internet> switches the device's network (Connectivity.SetNetworkAccess)
 //   show                    prints the shown page model's properties
 //   sleep | resume | quit
 using System;
@@ -61,6 +63,7 @@ namespace ScadaApp.Android
                 case "resume": await _host.ResumeAsync(); return;
                 case "answer": Acr.UserDialogs.UserDialogs.Answers.Enqueue(line.Length > 7 ? line.Substring(7) : string.Empty); return;
                 case "go": await _host.Ui.InvokeAsync(() => Shell.Current.GoToAsync(parts[1])); return;
+                case "network": Xamarin.Essentials.Connectivity.SetNetworkAccess(Enum.Parse<Xamarin.Essentials.NetworkAccess>(parts[1], true)); return;
             }
             await _host.Ui.InvokeAsync(() =>
             {
@@ -70,11 +73,16 @@ namespace ScadaApp.Android
                     case "set":
                         var property = model.GetType().GetProperty(parts[1]);
                         var text = parts.Length > 2 ? parts[2] : string.Empty;
-                        property.SetValue(model, property.PropertyType == typeof(string) ? text : Convert.ChangeType(text, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
+                        property.SetValue(model, property.PropertyType == typeof(string) ? text : System.ComponentModel.TypeDescriptor.GetConverter(Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType).ConvertFromInvariantString(text));
                         break;
                     case "do":
                         var command = (ICommand)model.GetType().GetProperty(parts[1]).GetValue(model);
-                        var parameter = parts.Length > 2 ? parts[2] : null;
+                        object parameter = parts.Length > 2 ? parts[2] : null;
+                        if (parts.Length > 2 && parts[2].StartsWith("@"))
+                        {
+                            var row = parts[2].Substring(1).TrimEnd(']').Split('[');
+                            parameter = ((System.Collections.IEnumerable)model.GetType().GetProperty(row[0]).GetValue(model)).Cast<object>().ElementAt(int.Parse(row[1]));
+                        }
                         Console.WriteLine(command.CanExecute(parameter) ? $"[tap] {parts[1]}" : $"[tap] {parts[1]} (disabled)");
                         if (command.CanExecute(parameter))
                             command.Execute(parameter);

@@ -968,6 +968,7 @@ public sealed class Plant
             item.CounterValueLast = entry.CounterValue;
             item.HintForNextExecution = entry.HintForNextExecution;
             item.InWorkSetByUserName = "";
+            item.InWorkSince = null;
             item.OutstandingHistoryEntryID = 0;
             item.WarningState = WarningStates.OK;
             item.Progress = 0;

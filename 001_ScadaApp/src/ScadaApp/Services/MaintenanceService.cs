@@ -105,9 +105,9 @@ namespace ScadaApp.Services
 
 					await MaintenanceItemMaintainTemplateAsync(entry);
 
-					// An entry that was still open when edited offline is also acknowledged, so the
+					// An entry that was acknowledged (closed) offline is also acknowledged, so the
 					// server sees both the template data and the acknowledgement.
-					if (oldStatus == Status.Open)
+					if (oldStatus == Status.Closed)
 						await AcknowledgeAsync(entry);
 				}
 			}
@@ -436,7 +436,7 @@ namespace ScadaApp.Services
 				
 				machines = machines.Where(m => plantTreeNodeIds.Contains(m.PlantTreeNodeId)).ToList();
 			}
-			if (machineFilter.Count() > 0) machines = machines.Where(m => machineFilter.Contains(m.Name)).ToList();
+			if (machineFilter.Count() > 0) machines = machines.Where(m => machineFilter.Any(GetComparator(m.Name))).ToList();
 
 			return new Collection<MachineId>(machines.Select(m => m.Id).ToList());
 		}
