@@ -7,6 +7,7 @@
 //   answer <text>           queues the answer of the next confirm or prompt dialog
 //   tap <text>              taps the shown page's button of that text (e.g. a tree node's)
 //   js <method> [text]      the shown web page's script calls the app's bridge, e.g. js OpenPlotter
+//   network <none|internet> switches the device's network (Connectivity.SetNetworkAccess)
 //   show                    prints the shown page model's properties
 //   list <property>         prints each item of a collection property of the shown page model
 //   sleep | resume | quit
@@ -80,6 +81,7 @@ namespace ScadaApp.Android
                     var arguments = parts.Length > 2 ? new object[] { parts[2] } : null;
                     await Task.Run(() => typeof(Services.IScadaAppWebInterface).GetMethod(parts[1], arguments == null ? Type.EmptyTypes : new[] { typeof(string) }).Invoke(bridge, arguments));
                     return;
+                case "network": Xamarin.Essentials.Connectivity.SetNetworkAccess(Enum.Parse<Xamarin.Essentials.NetworkAccess>(parts[1], true)); return;
             }
             await _host.Ui.InvokeAsync(() =>
             {
@@ -89,7 +91,7 @@ namespace ScadaApp.Android
                     case "set":
                         var property = model.GetType().GetProperty(parts[1]);
                         var text = parts.Length > 2 ? parts[2] : string.Empty;
-                        property.SetValue(model, property.PropertyType == typeof(string) ? text : Convert.ChangeType(text, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
+                        property.SetValue(model, property.PropertyType == typeof(string) ? text : System.ComponentModel.TypeDescriptor.GetConverter(Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType).ConvertFromInvariantString(text));
                         break;
                     case "do":
                         var command = (ICommand)model.GetType().GetProperty(parts[1]).GetValue(model);
