@@ -172,6 +172,48 @@ namespace ScadaApp.Tests
         }
 
         [Fact]
+        public async Task AfterTheDownloadOfReferenceValuesAFreeAttributeValueIsSearchedOffline()
+        {
+            var host = await TestHost.StartLoggedInAsync();
+            await host.OnUiAsync(() => Shell.Current.GoToAsync("//ManualValuesPage"));
+            await host.WaitAsync(() => host.ShownPageModel is ManualValuesPageModel m && m.DownloadReferenceValuesCommand.CanExecute(null));
+            var before = Acr.UserDialogs.UserDialogs.LastToast;
+            await host.RunCommandAsync<ManualValuesPageModel>(m => m.DownloadReferenceValuesCommand);
+            await host.WaitAsync(() => Acr.UserDialogs.UserDialogs.LastToast != before, 60);
+
+            try
+            {
+                Connectivity.SetNetworkAccess(NetworkAccess.None);
+                await host.WaitAsync(() => host.App.LanreRixService.State != Services.ConnectionState.Connected);
+                await host.RunCommandAsync<ManualValuesPageModel>(m => m.OpenSearchPageCommand);
+                await host.WaitAsync(() => host.ShownPageModel is ProcessVariableSearchPageModel m && m.Trees.Any(t => t.Key == "Medium"));
+                await host.OnUiAsync(() =>
+                {
+                    var model = (ProcessVariableSearchPageModel)host.ShownPageModel;
+                    model.SelectedTree = model.Trees.Single(t => t.Key == "Medium");
+                    return true;
+                });
+                await host.RunCommandAsync<ProcessVariableSearchPageModel>(m => m.OpenTreeBrowserCommand);
+                await host.WaitAsync(() => host.ShownPageModel is AttributeTreePageModel m && m.RootNode != null);
+                await host.RunCommandAsync<AttributeTreePageModel>(m =>
+                {
+                    m.SelectedTreeNode = m.RootNode.ChildNodes.Single(n => n.Name == "Energy").ChildNodes.Single(n => n.Name == "Heat");
+                    return m.OkCommand;
+                });
+                await host.WaitAsync(() => host.ShownPageModel is ProcessVariableSearchPageModel m && (m.SelectedTreeNode as AttributeTreeNodeViewModel)?.Name == "Heat");
+                await host.RunCommandAsync<ProcessVariableSearchPageModel>(m => m.SearchButtonCommand);
+                await host.WaitForPageAsync("//ManualValuesPage/VariableSearchPage/VariableSearchResultPage");
+                await host.WaitAsync(() => !((PageModel)host.ShownPageModel).IsBusy);
+
+                Assert.Equal(new long[] { 101, 102 }, ListedIds(host));
+            }
+            finally
+            {
+                Connectivity.SetNetworkAccess(NetworkAccess.Internet);
+            }
+        }
+
+        [Fact]
         public async Task ASearchThatFindsNothingShowsTheEmptyState()
         {
             var host = await OpenSearchPageAsync();

@@ -74,8 +74,11 @@ namespace ScadaApp.Services
             {
                 // Manual-acquisition variables are reconciled against every cached variable. Any
                 // cached variable that is not in the manual set is removed from the store, so this
-                // pull can narrow the variable cache.
-                await GetManualPvsAsync().Cf();
+                // pull can narrow the variable cache. The selection trees and the variables'
+                // free-attribute values are kept for the offline search.
+                var manualPvs = await GetManualPvsAsync().Cf();
+                await FindProcessVariableSelectionTreesAsync().Cf();
+                await GetAttributeValuesAsync(manualPvs.Select(pv => pv.Id)).Cf();
             }
             catch (Exception ex)
             {
