@@ -5,7 +5,10 @@
 //                           <collection property>[<index>] passes that item of the collection)
 //   go <route>              navigates the Shell, e.g. go //SettingsPage
 //   answer <text>           queues the answer of the next confirm or prompt dialog
-//   tap <text>              taps the shown page's button of that text (e.g. a tree node's)
+//   tap <text>              taps the shown page's button of that text (e.g. a tree node's), else
+//                           the last toast's action of that text (e.g. a push toast's "Show")
+//   expand <node text>      taps the expand arrow of the shown tree's node of that text
+//   pick <label> <n>        chooses the n-th item (from 0) of the shown page's picker of that label
 //   js <method> [text]      the shown web page's script calls the app's bridge, e.g. js OpenPlotter
 //   network <none|internet> switches the device's network (Connectivity.SetNetworkAccess)
 //   show                    prints the shown page model's properties
@@ -57,7 +60,7 @@ namespace ScadaApp.Android
             await _host.StopAsync();
         }
 
-        private async Task RunAsync(string line)
+        internal async Task RunAsync(string line)
         {
             var parts = line.Split(' ', 3);
             switch (parts[0])
@@ -69,9 +72,48 @@ namespace ScadaApp.Android
                 case "tap":
                     await _host.Ui.InvokeAsync(() =>
                     {
-                        var button = FindButton(Shell.Current?.CurrentPage ?? Application.Current.MainPage, line.Substring(4).Trim()) ?? throw new InvalidOperationException($"No button '{line.Substring(4).Trim()}' is shown.");
+                        var text = line.Substring(4).Trim();
+                        var button = Find<Button>(Shell.Current?.CurrentPage ?? Application.Current.MainPage, b => b.Text == text);
+                        var toast = Acr.UserDialogs.UserDialogs.LastToast?.Action;
+                        if (button == null && toast?.Text == text)
+                        {
+                            Console.WriteLine($"[tap] {text} (toast)");
+                            toast.Action?.Invoke();
+                            return Task.CompletedTask;
+                        }
+                        button = button ?? throw new InvalidOperationException($"No button '{text}' is shown.");
                         Console.WriteLine($"[tap] {button.Text}");
                         button.Command?.Execute(button.CommandParameter);
+                        return Task.CompletedTask;
+                    });
+                    return;
+                case "expand":
+                    await _host.Ui.InvokeAsync(() =>
+                    {
+                        // A tree node is a grid whose first child is its expand arrow, beside the node's text button.
+                        var text = line.Substring(7).Trim();
+                        var node = Find<Button>(Shell.Current?.CurrentPage ?? Application.Current.MainPage, b => b.Text == text)?.Parent?.Parent as Grid
+                            ?? throw new InvalidOperationException($"No tree node '{text}' is shown.");
+                        Console.WriteLine($"[expand] {text}");
+                        ((Button)node.Children[0]).Command.Execute(null);
+                        return Task.CompletedTask;
+                    });
+                    return;
+                case "pick":
+                    await _host.Ui.InvokeAsync(() =>
+                    {
+                        var label = line.Substring(5, line.LastIndexOf(' ') - 5).Trim();
+                        var picker = Find<Picker>(Shell.Current?.CurrentPage ?? Application.Current.MainPage, p => p.Title == label)
+                            ?? throw new InvalidOperationException($"No picker '{label}' is shown.");
+                        var index = int.Parse(line.Substring(line.LastIndexOf(' ') + 1));
+                        if (!picker.IsEnabled)
+                        {
+                            Console.WriteLine($"[pick] {label} (disabled)");
+                            return Task.CompletedTask;
+                        }
+                        // What the platform's picker does when the user taps a choice.
+                        ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index);
+                        Console.WriteLine($"[pick] {label}: {picker.Items[index]}");
                         return Task.CompletedTask;
                     });
                     return;
@@ -122,11 +164,13 @@ namespace ScadaApp.Android
             });
         }
 
-        private static Button FindButton(Element element, string text)
+        private static T Find<T>(Element element, Func<T, bool> match) where T : Element
         {
-            if (element is Button button && button.Text == text)
-                return button;
-            return ((IElementController)element).LogicalChildren.Select(child => FindButton(child, text)).FirstOrDefault(found => found != null);
+            if (element is T found && match(found))
+                return found;
+            // A table's cells are not among its logical children.
+            var children = element is TableView table ? table.Root.SelectMany(section => section).Cast<Element>() : ((IElementController)element).LogicalChildren;
+            return children.Select(child => Find(child, match)).FirstOrDefault(result => result != null);
         }
     }
 }

@@ -26,7 +26,8 @@ namespace ScadaApp.Tests
             var token = await host.PushNotificationService.GetTokenAsync();
             await host.RunCommandAsync<SettingsPageModel>(m => m.TogglePushNotificationsCommand);
             await host.WaitAsync(() => server.Plant.PushRegistration(token) == 800);
-            await host.OnUiAsync(() => settings.SelectedMessageCategory = settings.MessageCategories.Single(c => c.Severity == 600));
+            // Chosen in the settings page's picker, as the user's tap on its third choice does.
+            await new UserConsole(host).RunAsync("pick Minimum severity 2");
             await host.WaitAsync(() => server.Plant.PushRegistration(token) == 600);
 
             // A push below the minimum severity is not delivered, one that meets it is.

@@ -38,7 +38,7 @@ namespace ScadaApp.ViewCells
         /// so they resolve against the cell rather than the page.
         /// </summary>
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(propertyName: "ItemsSource", returnType: typeof(IList), declaringType: typeof(PickerCell), defaultValue: null, defaultBindingMode: BindingMode.TwoWay);
-        public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(propertyName: nameof(SelectedItem), returnType: typeof(object), declaringType: typeof(PickerCell), defaultValue: null, defaultBindingMode: BindingMode.OneWay);
+        public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(propertyName: nameof(SelectedItem), returnType: typeof(object), declaringType: typeof(PickerCell), defaultValue: null, defaultBindingMode: BindingMode.TwoWay);
         /// <summary>
         /// -1 means nothing is chosen, matching the Picker's own convention.
         /// </summary>
