@@ -123,6 +123,13 @@ namespace ScadaApp.Tests
         public async Task HelpOpensTheServersHelpPageForThePagesContextInTheBrowserPage()
         {
             var host = await TestHost.StartLoggedInAsync();
+            // A web page's help is the help link of the page the server sent.
+            await WaitForWebPageAsync(host, "Dashboard");
+            await host.WaitAsync(() => ((PageModel)host.ShownPageModel).HelpFileUrl != null);
+            await host.RunCommandAsync<PageModel>(m => m.ShowHelpCommand);
+            await host.WaitForPageAsync("//DashboardPage/BrowserPage");
+            Assert.EndsWith($"/help/default.aspx?context={(int)LanreRix.Help.ContextIDs.Dashboard}", (await WaitForWebPageAsync(host, "Help")).Url);
+
             await GoAsync(host, "//SettingsPage");
             await host.WaitForPageAsync("//SettingsPage");
 
@@ -146,9 +153,11 @@ namespace ScadaApp.Tests
             await Task.Run(() => page.Bridge.HideLoadingIndicator());
             await host.WaitAsync(() => !model.IsBusy);
 
-            await Task.Run(() => page.Bridge.OpenPlotter());
+            // The script's parameter is appended to the plotter page's own query.
+            await Task.Run(() => page.Bridge.OpenPlotter("PV=101"));
             await host.WaitForPageAsync("//PlotterPage");
             page = await WaitForWebPageAsync(host, "Plotter");
+            Assert.EndsWith("&showlegend=no&PV=101", page.Url);
             await Task.Run(() => page.Bridge.OpenMessageList("severity=600"));
             await host.WaitForPageAsync("//MessagelistPage");
             page = await WaitForWebPageAsync(host, "Message list");

@@ -67,6 +67,9 @@ namespace ScadaApp.PageModels.Browser
         {
             if (query.ContainsKey("url"))
                 BaseUri = new Uri(Uri.UnescapeDataString(query["url"]));
+            // The parameter of the page script that opened this page is appended to the page's own query.
+            if (query.ContainsKey("parameter"))
+                BaseUri = new UriBuilder(Host) { Path = Path, Query = $"{Query}&{Uri.UnescapeDataString(query["parameter"])}".TrimStart('&') }.Uri;
             return Task.CompletedTask;
         }
 

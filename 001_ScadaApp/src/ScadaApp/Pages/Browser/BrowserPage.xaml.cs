@@ -175,15 +175,18 @@ namespace ScadaApp.Pages.Browser
 		private void OnJsMethodCall(object sender, InvokeMethodArgs args)
 		{
 			var errorHandler = new ErrorHandlerNotificator(BindingContext.Notificator);
+			// A non-empty parameter of the script goes to the opened page, which appends it to its query.
+			string Route(string route) => args.Arguments?.Length > 0 && args.Arguments[0] is string parameter && parameter != ""
+				? $"{route}?parameter={Uri.EscapeDataString(parameter)}" : route;
 			Device.BeginInvokeOnMainThread(() =>
 			{
 				switch (args.MethodName)
 				{
 					case "ShowLoadingIndicator": BindingContext.IsBusy = true; break;
 					case "HideLoadingIndicator": BindingContext.IsBusy = false; break;
-					case "OpenPlotter": BindingContext.Navigator.NavigateToAsync("//PlotterPage").FireAndForgetAsyncSafe(errorHandler); break;
-					case "OpenMessageList": BindingContext.Navigator.NavigateToAsync("//MessagelistPage").FireAndForgetAsyncSafe(errorHandler); break;
-					case "OpenPlantExplorer": BindingContext.Navigator.NavigateToAsync("//PlantexplorerPage").FireAndForgetAsyncSafe(errorHandler); break;
+					case "OpenPlotter": BindingContext.Navigator.NavigateToAsync(Route("//PlotterPage")).FireAndForgetAsyncSafe(errorHandler); break;
+					case "OpenMessageList": BindingContext.Navigator.NavigateToAsync(Route("//MessagelistPage")).FireAndForgetAsyncSafe(errorHandler); break;
+					case "OpenPlantExplorer": BindingContext.Navigator.NavigateToAsync(Route("//PlantexplorerPage")).FireAndForgetAsyncSafe(errorHandler); break;
 					case "Logout": PageModelFactory.Container.Resolve<SettingsPageModel>().LogoutCommand.Execute(null); break;
 				}
 			});
