@@ -80,7 +80,8 @@ namespace ScadaApp.Android.PlatformInterfaces
         public void ShowOrUpdate(Message message)
         {
             Shown.Add(message);
-            Console.WriteLine($"[notification] {message.PlantLocalized} - {message.SignalLocalized}: {message.MessageText} • {message.ValueString} • {message.Tag}");
+            // The head takes each notification's request code from IntentId.
+            Console.WriteLine($"[notification] #{IntentId.Get()} {message.PlantLocalized} - {message.SignalLocalized}: {message.MessageText} • {message.ValueString} • {message.Tag}");
         }
     }
 
