@@ -29,6 +29,8 @@ namespace ScadaApp.Android
 
         public UserConsole(Host host) => _host = host;
 
+        private static Page ShownPage => Shell.Current?.CurrentPage ?? Application.Current.MainPage;
+
         public async Task RunAsync()
         {
             using var stop = new CancellationTokenSource();
@@ -73,7 +75,7 @@ namespace ScadaApp.Android
                     await _host.Ui.InvokeAsync(() =>
                     {
                         var text = line.Substring(4).Trim();
-                        var button = Find<Button>(Shell.Current?.CurrentPage ?? Application.Current.MainPage, b => b.Text == text);
+                        var button = Find<Button>(ShownPage, b => b.Text == text);
                         var toast = Acr.UserDialogs.UserDialogs.LastToast?.Action;
                         if (button == null && toast?.Text == text)
                         {
@@ -92,7 +94,7 @@ namespace ScadaApp.Android
                     {
                         // A tree node is a grid whose first child is its expand arrow, beside the node's text button.
                         var text = line.Substring(7).Trim();
-                        var node = Find<Button>(Shell.Current?.CurrentPage ?? Application.Current.MainPage, b => b.Text == text)?.Parent?.Parent as Grid
+                        var node = Find<Button>(ShownPage, b => b.Text == text)?.Parent?.Parent as Grid
                             ?? throw new InvalidOperationException($"No tree node '{text}' is shown.");
                         Console.WriteLine($"[expand] {text}");
                         ((Button)node.Children[0]).Command.Execute(null);
@@ -103,7 +105,7 @@ namespace ScadaApp.Android
                     await _host.Ui.InvokeAsync(() =>
                     {
                         var label = line.Substring(5, line.LastIndexOf(' ') - 5).Trim();
-                        var picker = Find<Picker>(Shell.Current?.CurrentPage ?? Application.Current.MainPage, p => p.Title == label)
+                        var picker = Find<Picker>(ShownPage, p => p.Title == label)
                             ?? throw new InvalidOperationException($"No picker '{label}' is shown.");
                         var index = int.Parse(line.Substring(line.LastIndexOf(' ') + 1));
                         if (!picker.IsEnabled)
