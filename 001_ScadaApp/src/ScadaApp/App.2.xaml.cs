@@ -56,8 +56,8 @@ namespace ScadaApp
             }
             else
             {
-                // Authentication is checked again on every start. A null result leaves MainPage
-                // unchanged.
+                // Authentication is checked again on every start. A null result sends the user
+                // to server setup.
                 AuthenticationResult auth = await connSettings.IsValidAuthentication2();
 
                 if (auth != null && (auth.AccessLevel == Models.Access.UserRights.Admin ||
@@ -65,6 +65,10 @@ namespace ScadaApp
                 {
                     if (auth.AccessLevel.HasFlag(Models.Access.UserRights.CanViewPV))
                         MainPage = new CustomNavigationBarPage(new MainPage(DatabaseCatalog.PVTABLE));
+                }
+                else
+                {
+                    MainPage = new CustomNavigationBarPage(new ServerInfoPage());
                 }
             }
 
