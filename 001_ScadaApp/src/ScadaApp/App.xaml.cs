@@ -263,10 +263,9 @@ namespace ScadaApp
             foreach (string key in notification.Data.Keys)
             {
                 string value = notification.Data[key];
-                // Only FormatException is caught. An enum name that matches no member makes
-                // Enum.Parse throw ArgumentException, and an out-of-range number makes long.Parse
-                // or int.Parse throw OverflowException; either escapes and aborts the whole push
-                // handler.
+                // FormatException, ArgumentException (an enum name that matches no member) and
+                // OverflowException (an out-of-range number) are caught, so the key is logged
+                // and skipped.
                 try
                 {
                     switch (key)
@@ -346,7 +345,7 @@ namespace ScadaApp
                             break;
                     }
                 }
-                catch (FormatException e)
+                catch (Exception e) when (e is FormatException || e is ArgumentException || e is OverflowException)
                 {
                     Plugin.Logging.Logging.Error("Error while parsing Message: key = " + key + ", value = " + value, e);
                 }
