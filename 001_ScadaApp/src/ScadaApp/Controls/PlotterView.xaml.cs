@@ -169,8 +169,8 @@ namespace ScadaApp.Controls
 
             yAxis.Bounds = new SKRect(0, 0, yAxisWidth, remainingHeight);
             // The fourth SKRect argument is Bottom, not a height, so this rect runs from
-            // remainingHeight down to xAxisHeight.
-            xAxis.Bounds = new SKRect(yAxisWidth, remainingHeight, yAxisWidth + remainingWidth, xAxisHeight);
+            // remainingHeight down to the full height.
+            xAxis.Bounds = new SKRect(yAxisWidth, remainingHeight, yAxisWidth + remainingWidth, height);
 
             var graphsBounds = new SKRect(yAxisWidth, 0, yAxisWidth + remainingWidth, remainingHeight);
 
@@ -207,9 +207,9 @@ namespace ScadaApp.Controls
             // drawing.
             canvas.Translate(new SKPoint(bounds.Left, bounds.Bottom));
 
-            // Uses the value axis's Length and Step. Step must be positive or this loop never
-            // ends, and ValueAxis leaves Step at 0 until it has a non-zero range and height.
-            for (float y = 0; y <= yAxis.Length; y += yAxis.Step)
+            // Uses the value axis's Length and Step. Step must be positive for lines to be drawn,
+            // and ValueAxis leaves Step at 0 until it has a non-zero range and height.
+            for (float y = 0; yAxis.Step > 0 && y <= yAxis.Length; y += yAxis.Step)
             {
                 canvas.DrawLine(new SKPoint(0, -y), new SKPoint(xAxis.Length, -y), paint);
             }
