@@ -155,7 +155,7 @@ namespace ScadaApp.Controls
             // clipped.
             Length = Bounds.Width - LabelWidth / 2;
             var scale = Length / Duration.Ticks;
-            var numSteps = (long)Math.Floor(Length / minGridCellWidth);
+            var numSteps = Math.Max(1L, (long)Math.Floor(Length / minGridCellWidth));
             // Example: one day over 800 px gives 4 steps of 6 h, and 6 h is already in the list.
             var timeStep = GetTimeStep(new TimeSpan(Duration.Ticks / numSteps));
 
