@@ -62,8 +62,14 @@ namespace ScadaApp.Controls
         private static void OnItemsSourceChanged(BindableObject bindable, object oldValue, object newValue)
             {
             TreeView treeView = bindable as TreeView;
-            // Replacing ItemsSource discards the whole previous node tree and builds a new root
-            // with the tree view as its ParentElement and itself as RootNode.
+            // Replacing ItemsSource discards the whole previous node tree and, once both
+            // ItemsSource and Binder are set, builds a new root with the tree view as its
+            // ParentElement and itself as RootNode.
+            if (treeView.ItemsSource == null || treeView.Binder == null)
+                {
+                treeView.Content = null;
+                return;
+                }
             treeView.Content = new Node(treeView, null, treeView.ItemsSource, treeView.Binder);
             // Run after the root exists, so a selection set before ItemsSource is expanded into
             // view once the data arrives.
@@ -71,7 +77,12 @@ namespace ScadaApp.Controls
             }
 
         // Binder is the callback that is invoked for every created node and provides the behavior of our view.
-        public System.Action<Node> Binder { get; set; }
+        private System.Action<Node> _binderAction;
+        public System.Action<Node> Binder
+            {
+            get { return _binderAction; }
+            set { _binderAction = value; OnItemsSourceChanged(this, null, ItemsSource); }
+            }
 
 
         // When set, clicking a node makes it the SelectedItem.
@@ -120,7 +131,7 @@ namespace ScadaApp.Controls
 
             // Visit any tree view nodes whose data objects were collected in the prior step, and expand those nodes since they are in 
             // the path to selected item.
-            Content.ForEach(node => { if (nodesToExpand.Contains(node.Value as ITreeNode)) node.IsExpanded = true; });
+            Content?.ForEach(node => { if (nodesToExpand.Contains(node.Value as ITreeNode)) node.IsExpanded = true; });
         }
 
 
@@ -459,6 +470,30 @@ namespace ScadaApp.Controls
             private readonly System.Action<Node> _binder;
 
 
+            // Detaches this node from its data item's change notifications.
+            private void DetachFromData()
+                {
+                var dataSource = BindingContext as ITreeNode;
+                if (dataSource != null)
+                    {
+                    dataSource.PropertyChanged -= BindingContext_PropertyChanged;
+                    dataSource.CollectionChanged -= BindingContext_CollectionChanged;
+                    dataSource.CollectionChanged -= ItemsSource_CollectionChanged;
+                    }
+                }
+
+
+            // A node taken out of the view tree detaches itself and all its descendants.
+            protected override void OnParentSet()
+                {
+                base.OnParentSet();
+                if (Parent == null)
+                    {
+                    ForEach(node => node.DetachFromData());
+                    }
+                }
+
+
 
 
             // Event handler for any element-level changes in ITreeNode.ChildNodes collection
@@ -560,6 +595,7 @@ namespace ScadaApp.Controls
                 // later calls UpdateChildNodes, which recreates every child from the data item.
                 if (!IsExpanded)
                     {
+                    node.DetachFromData();
                     return;
                     }
 
