@@ -101,12 +101,11 @@ namespace ScadaApp.Controls
         }
 
         /// <summary>
-        /// Adds Math.Abs(Minimum) rather than subtracting Minimum. Both give the same result when
-        /// Minimum is zero or negative.
+        /// Subtracts Minimum so that Minimum maps to zero pixels, for any sign of Minimum.
         /// </summary>
         public float Translate(double value)
         {
-            return (float)((Math.Abs(Minimum) + value) / ValuePerPixel);
+            return (float)((value - Minimum) / ValuePerPixel);
         }
 
         protected override void CalculateMetrics()
