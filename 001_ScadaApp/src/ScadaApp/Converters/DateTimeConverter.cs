@@ -21,7 +21,7 @@ namespace ScadaApp.Converters
             if (!(value is string stringDate) || targetType != typeof(DateTime))
                 throw new NotImplementedException();
             // Parsing uses the current culture and throws on text that does not parse.
-            return DateTime.Parse(stringDate);
+            return DateTime.Parse(stringDate).ToUniversalTime();
         }
     }
 }
