@@ -63,8 +63,8 @@ namespace ScadaApp.Models.Core
         }
 
         /// <summary>
-        /// Only accepts another AggregatedAnalogValue. After the base fields, only CurrentValue is
-        /// copied; minimum and maximum stay as they were.
+        /// Only accepts another AggregatedAnalogValue. After the base fields, CurrentValue,
+        /// minimum and maximum are copied.
         /// </summary>
         public override void Load(IValue value)
         {
@@ -75,6 +75,8 @@ namespace ScadaApp.Models.Core
             base.Load(value);
 
             CurrentValue = other.CurrentValue;
+            CurrentValueMinimum = other.CurrentValueMinimum;
+            CurrentValueMaximum = other.CurrentValueMaximum;
         }
 
         public override bool Equals(object other)
