@@ -68,10 +68,9 @@ namespace ScadaApp.Models.Core
 		{
 			if (ReferenceEquals(other, null)) return false;
 			if (ReferenceEquals(this, other)) return true;
-			// Text must not be null here, or Equals throws; a null on the other side just gives
-			// false.
+			// Text may be null on either side; two null texts are equal.
 			return base.Equals(other)
-				   && Text.Equals(other.Text);
+				   && EqualityComparer<string>.Default.Equals(Text, other.Text);
 		}
 
 		public static bool operator ==(AggregatedStringValue left, AggregatedStringValue right)
