@@ -38,9 +38,9 @@ namespace ScadaApp.Models.Core
 				switch (NumberFormat)
 				{
 					case AnalogNumberFormat.Binary:
-						// The value is boxed as a double here, so these specifiers are passed to
-						// double formatting as they stand.
-						return string.Format("{0:B}", value);
+						// The value is boxed as a double here, so it is converted to a whole
+						// number before binary or hexadecimal formatting.
+						return Convert.ToString(Convert.ToInt64(value), 2);
 					case AnalogNumberFormat.Decimal:
 						// The inner Format builds the pattern, e.g. DecimalPlaces 2 gives
 						// "{0:N2}".
@@ -48,7 +48,7 @@ namespace ScadaApp.Models.Core
 					case AnalogNumberFormat.Exponential:
 						return string.Format(string.Format("{{0:E{0}}}", DecimalPlaces), value);
 					case AnalogNumberFormat.Hexadecimal:
-						return string.Format("{0:H}", value);
+						return string.Format("{0:X}", Convert.ToInt64(value));
 					default:
 						return value.ToString();
 				}
