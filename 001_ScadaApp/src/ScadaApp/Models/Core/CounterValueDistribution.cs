@@ -154,9 +154,8 @@ namespace ScadaApp.Models.Core
             else
             {
                 // In MeterReading mode the delta is the difference between the two readings. If
-                // the previous reading is null, the delta is null, and so is every distributed
-                // share.
-                if (pvCounter.DataAcquisionMode == FcWebService.ManualCounterDataAcquisitionModes.MeterReading && MeterReading != null)
+                // the previous reading is null, the entered amount is used as the delta.
+                if (pvCounter.DataAcquisionMode == FcWebService.ManualCounterDataAcquisitionModes.MeterReading && MeterReading != null && previousValue.MeterReading != null)
                 {
                     currentDelta = MeterReading - previousValue.MeterReading;
                 }
