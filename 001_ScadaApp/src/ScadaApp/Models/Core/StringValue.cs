@@ -72,8 +72,8 @@ namespace ScadaApp.Models.Core
                 return true;
             }
 
-            // Text is dereferenced here, so a null Text on this side throws.
-            return base.Equals(other) && Text.Equals(other.Text);
+            // Text may be null on either side, so the static comparison is used.
+            return base.Equals(other) && string.Equals(Text, other.Text);
         }
 
         /// <summary>
@@ -106,8 +106,8 @@ namespace ScadaApp.Models.Core
         {
             var hashCode = 542486883;
             hashCode = hashCode * -1521134295 + base.GetHashCode();
-            // Throws when Text is null.
-            hashCode = hashCode * -1521134295 + _text.GetHashCode();
+            // A null Text contributes zero.
+            hashCode = hashCode * -1521134295 + (_text?.GetHashCode() ?? 0);
             return hashCode;
         }
 
