@@ -41,10 +41,9 @@ namespace ScadaApp.Models
             {
                 foreach (var node in ChildNodes)
                 {
-                    // Children are walked with TraversePreOrder, so only this node itself is
-                    // visited after its children; descendants deeper down are still visited
-                    // pre-order.
-                    if (node.TraversePreOrder(action))
+                    // Children are walked with TraversePostOrder, so every node is
+                    // visited after its children.
+                    if (node.TraversePostOrder(action))
                         return true;
                 }
             }
