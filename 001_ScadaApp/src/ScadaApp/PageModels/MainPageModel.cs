@@ -110,7 +110,7 @@ namespace ScadaApp.PageModels
             IsVisualisationEnabled = ServerVersion >= new Version(6, 0, 3) && ModuleInfo.IsVisualizationAvailable;
             IsPlotterEnabled = ServerVersion >= new Version(6, 0, 3) && ModuleInfo.IsPlotterAvailable;
             // eGem is shown only up to server 6.1, the opposite of the other sections.
-            IsEGemDashboardEnabled = ServerVersion <= new Version(6, 1) && ModuleInfo.IsEGemAvailable;
+            IsEGemDashboardEnabled = ServerVersion != null && ServerVersion <= new Version(6, 1) && ModuleInfo.IsEGemAvailable;
 
             AreManualvaluesEnabled = ServerVersion >= new Version(6, 1);
             IsMaintenanceEnabled = ServerVersion >= new Version(7, 0);
