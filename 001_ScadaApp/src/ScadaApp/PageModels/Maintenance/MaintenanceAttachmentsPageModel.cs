@@ -103,10 +103,10 @@ namespace ScadaApp.PageModels.Maintenance
             {
                 IsBusy = true;
 
-                // The attachment's Content is checked afterwards; the returned value is not used.
-                await _maintenanceService.GetAttachmentAsync(attachment.Id);
+                // The fetched attachment replaces the listed one; its Content is checked afterwards.
+                attachment = await _maintenanceService.GetAttachmentAsync(attachment.Id);
                 
-                if (attachment.Content == null)
+                if (attachment?.Content == null)
                 {
                     Notificator.Toast(StringResources.MaintenanceAttachmentViewModel_Open_AttachmentNotAvailableError, NotificationType.Error);
                     return;
