@@ -35,7 +35,16 @@ namespace ScadaApp.PageModels.Maintenance
             Title = StringResources.MaintenanceItemSearchPage_ResultTitle;
             _lanreRixService = lanreRixService ?? throw new ArgumentNullException(nameof(lanreRixService));
             _maintenanceService = maintenanceService;
-            maintenanceService.MaintenanceItemChanged += WebService_MaintenanceItemChanged;
+            // Subscribes to the service event through a weak reference, so the service does not
+            // keep this page model alive.
+            var weakThis = new WeakReference<MaintenanceItemListPageModel>(this);
+            maintenanceService.MaintenanceItemChanged += (s, item) =>
+            {
+                if (weakThis.TryGetTarget(out var target))
+                {
+                    target.WebService_MaintenanceItemChanged(s, item);
+                }
+            };
             var handler = new ErrorHandlerNotificator(Notificator);
             RefreshListCommand = new AsyncCommand(RefreshItemListAsync, CanRefresh,handler.HandleError);
             ShowItemDetailsCommand = new AsyncCommand<MaintenanceItemDetailPageModel>(ShowItemDetailsAsync, CanShowItemDetails,handler.HandleError);
@@ -165,7 +174,7 @@ namespace ScadaApp.PageModels.Maintenance
                 var existingWrapper = _itemsRw.FirstOrDefault(i => i.Id == item.Id);
                 if (existingWrapper != null)
                 {
-	                if (IsFilteredOut(existingWrapper.Machine, existingWrapper.Item))
+	                if (IsFilteredOut(existingWrapper.Machine, item))
 	                {
 		                _itemsRw.Remove(existingWrapper);
 	                }
@@ -327,7 +336,7 @@ namespace ScadaApp.PageModels.Maintenance
 
         private string ExpandPlaceholder(string value)
         {
-	        return value.Replace("*", ".*").Replace("?", ".?").Replace("\\", "\\\\");
+	        return System.Text.RegularExpressions.Regex.Escape(value).Replace("\\*", ".*").Replace("\\?", ".?");
         }
 
         /// <summary>
