@@ -260,7 +260,7 @@ namespace ScadaApp.PageModels
             _ = await this._processValueService.FindNewestAsync(this.ProcessVariable, DateTime.MaxValue);
 
             this.PlotterViewModel.Graphs[0].VerticalRuler.Clear();
-            this.PlotterViewModel.Graphs[0].VerticalRuler.Add(new VerticalRuler(this.Timestamp, System.Drawing.Color.FromArgb(0, 255, 128, 0)));
+            this.PlotterViewModel.Graphs[0].VerticalRuler.Add(new VerticalRuler(this.Timestamp, System.Drawing.Color.FromArgb(255, 128, 0)));
 
             await this.ValidateInputAsync();
         }
@@ -299,7 +299,7 @@ namespace ScadaApp.PageModels
             }
 
             this.PlotterViewModel.Graphs[0].HorizontalRuler.Clear();
-            this.PlotterViewModel.Graphs[0].HorizontalRuler.Add(new HorizontalRuler(value, System.Drawing.Color.FromArgb(0, 255, 128, 0)));
+            this.PlotterViewModel.Graphs[0].HorizontalRuler.Add(new HorizontalRuler(value, System.Drawing.Color.FromArgb(255, 128, 0)));
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace ScadaApp.PageModels
                 return;
             }
 
-            this.PlotterViewModel.Graphs[0].HorizontalRuler.Add(new HorizontalRuler(amountPerReferenceTime.Value, System.Drawing.Color.FromArgb(0, 255, 128, 0)));
+            this.PlotterViewModel.Graphs[0].HorizontalRuler.Add(new HorizontalRuler(amountPerReferenceTime.Value, System.Drawing.Color.FromArgb(255, 128, 0)));
         }
 
         public Keyboard Keyboard
@@ -910,9 +910,9 @@ namespace ScadaApp.PageModels
             var pattern = new StringBuilder();
 
             pattern.Append(@"^-?(?:0|[1-9]{1}[0-9]{0,2}(?:[");
-            pattern.Append(Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberGroupSeparator);
+            pattern.Append(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSeparator);
             pattern.Append(@"]?[0-9]{3})*)(?:[");
-            pattern.Append(Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
+            pattern.Append(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             pattern.Append(@"][0-9]+)?$");
 
             return new System.Text.RegularExpressions.Regex(pattern.ToString()).IsMatch(numberString);
