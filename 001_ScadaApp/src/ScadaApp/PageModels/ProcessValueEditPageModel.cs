@@ -366,6 +366,7 @@ namespace ScadaApp.PageModels
             if (pvCounter.DataAcquisionMode == FcWebService.ManualCounterDataAcquisitionModes.MeterReading)
             {
                 meterReading = value;
+                processValue.MeterReading = value;
             }
             if (pvCounter.DataAcquisionMode == FcWebService.ManualCounterDataAcquisitionModes.Amount)
             {
@@ -446,15 +447,15 @@ namespace ScadaApp.PageModels
         /// <summary>
         /// Accepts an optional minus sign, then either 0 or a number without leading zeros, with
         /// optional 3-digit groups and an optional decimal part. Separators come from
-        /// CurrentUICulture and are placed inside character classes without escaping.
+        /// CurrentCulture and are placed inside character classes without escaping.
         /// </summary>
         static bool IsValidNumber(string numberString)
         {
             var pattern = new StringBuilder();
             pattern.Append(@"^-?(?:0|[1-9]{1}[0-9]{0,2}(?:[");
-            pattern.Append(Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberGroupSeparator);
+            pattern.Append(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSeparator);
             pattern.Append(@"]?[0-9]{3})*)(?:[");
-            pattern.Append(Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
+            pattern.Append(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             pattern.Append(@"][0-9]+)?$");
             var regex = new Regex(pattern.ToString());
             return regex.IsMatch(numberString);
