@@ -31,9 +31,16 @@ namespace ScadaApp.PageModels
 
             : base(navigator, notificator, lanreRixService, elementService, valueService)
         {
-            // Subscribes directly to the service event, which keeps a reference to this page
-            // model.
-            elementService.ProcessVariableDeleted += this._processElementService_ProcessVariableDeleted;
+            // Subscribes to the service event through a weak reference, so the service does not
+            // keep this page model alive.
+            var weakThis = new WeakReference<ProcessVariableSearchResultPageModel>(this);
+            elementService.ProcessVariableDeleted += (s, v) =>
+            {
+                if (weakThis.TryGetTarget(out var target))
+                {
+                    target._processElementService_ProcessVariableDeleted(s, v);
+                }
+            };
 
             this.Title = StringResources.ProcessVariableSearchResultPage_Title;
 
