@@ -72,10 +72,10 @@ namespace ScadaApp.Services
         {
             try
             {
-                // Manual-acquisition variables are reconciled against every cached variable. Any
-                // cached variable that is not in the manual set is removed from the store, so this
-                // pull can narrow the variable cache. The selection trees and the variables'
-                // free-attribute values are kept for the offline search.
+                // Manual-acquisition variables are reconciled against the cached variables with
+                // the same ids, so cached variables outside the manual set are left in the store.
+                // The selection trees and the variables' free-attribute values are kept for the
+                // offline search.
                 var manualPvs = await GetManualPvsAsync().Cf();
                 await FindProcessVariableSelectionTreesAsync().Cf();
                 await GetAttributeValuesAsync(manualPvs.Select(pv => pv.Id)).Cf();
@@ -402,7 +402,7 @@ namespace ScadaApp.Services
 
                 lock (_processVariableRepository.Lock)
                 {
-                    var cachedPvIds = _processVariableRepository.GetAll();
+                    var cachedPvIds = _processVariableRepository.Find(onlinePvIds);
                     onlinePvs = Reconcile(cachedPvIds, onlinePvs);
                 }
 
