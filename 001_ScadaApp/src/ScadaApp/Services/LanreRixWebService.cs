@@ -204,7 +204,15 @@ namespace ScadaApp.Services
 
                 // Retries the whole open sequence from the start (login, version, settings, event
                 // monitor) now that the host's certificates are trusted.
-                await OpenAsync().Cf();
+                try
+                {
+                    await OpenAsync().Cf();
+                }
+                finally
+                {
+                    // Reacquire so the release in finally below stays balanced.
+                    await _connectionLock.WaitAsync().Cf();
+                }
             }
             finally
             {
@@ -290,6 +298,7 @@ namespace ScadaApp.Services
             finally
             {
                 User = null;
+                Credentials = null;
                 _connectionLock.Release();
             }
         }
@@ -1007,15 +1016,18 @@ namespace ScadaApp.Services
             var dto = await Wrapper.GetPlantTreeNodeAsync((long)id, false).WithCancellation(PendingCallsCancelTokenSource.Token);
 
             var children = new Collection<PlantTreeNode>();
-            foreach (FcWebService.PlantTreeNode childDto in dto.ChildNodes)
+            if (dto.ChildNodes != null)
             {
-                var childId = (PlantTreeNodeId)childDto.ID;
-                var child = new PlantTreeNode((PlantTreeNodeId)childDto.ID);
-                // Reuses the cached instance for each child and reloads it, so existing references
-                // stay current.
-                child = _plantTreeNodeCache.GetOrAdd(childId, child);
-                child.Load(childDto);
-                children.Add(child);
+                foreach (FcWebService.PlantTreeNode childDto in dto.ChildNodes)
+                {
+                    var childId = (PlantTreeNodeId)childDto.ID;
+                    var child = new PlantTreeNode((PlantTreeNodeId)childDto.ID);
+                    // Reuses the cached instance for each child and reloads it, so existing references
+                    // stay current.
+                    child = _plantTreeNodeCache.GetOrAdd(childId, child);
+                    child.Load(childDto);
+                    children.Add(child);
+                }
             }
 
             return children;
@@ -1473,6 +1485,14 @@ namespace ScadaApp.Services
 
         void InitializeEventMonitor()
         {
+            if (_eventMonitor != null)
+            {
+                StopEventMonitoring();
+                _eventMonitor.Error -= _eventMonitor_Error;
+                _eventMonitor.StateChanged -= _eventMonitor_StateChanged;
+                _eventMonitor.DataChanged -= _eventMonitor_DataChanged;
+            }
+
             // Servers from 6.1 get the SignalR monitor. Older ones get the WCF monitor.
             if (Version >= new Version(6, 1))
             {
