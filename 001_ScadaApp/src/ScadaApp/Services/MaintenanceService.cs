@@ -279,13 +279,20 @@ namespace ScadaApp.Services
 					var cachedHistoryEntry = _maintenanceRepository.FindOpenHistoryEntry(itemId);
 					// A cached entry that already has a server id is refreshed from the server
 					// first, so its status below reflects the server's view.
-					if(cachedHistoryEntry!=null && cachedHistoryEntry.Id != null) cachedHistoryEntry = await FindHistoryEntryAsync(0, cachedHistoryEntry.Id);
+					if(cachedHistoryEntry!=null && cachedHistoryEntry.Id != null && cachedHistoryEntry.Id != (HistoryEntryId)0L) cachedHistoryEntry = await FindHistoryEntryAsync(0, cachedHistoryEntry.Id);
 					// Only when there is no cached entry or it is still open is the server asked
 					// for the open entry; anything further along is returned as is.
 					if (cachedHistoryEntry == null || cachedHistoryEntry.Status == Status.Open)
 					{
 						var onlineHistoryEntry = await _lanrerixService.FindOpenHistoryEntryAsync(itemId);
-						return Reconcile(cachedHistoryEntry, onlineHistoryEntry);
+						// An entry that was never pushed has no server id (0) and is kept until the sync loop
+						// sends it.
+						if (onlineHistoryEntry == null && cachedHistoryEntry != null && cachedHistoryEntry.Id == (HistoryEntryId)0L)
+							return cachedHistoryEntry;
+						lock (_maintenanceRepository.Lock)
+						{
+							return Reconcile(cachedHistoryEntry, onlineHistoryEntry);
+						}
 					}
 					else
 					{
