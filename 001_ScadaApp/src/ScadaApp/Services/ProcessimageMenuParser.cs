@@ -119,7 +119,8 @@ namespace ScadaApp.Services
                                 var submenuItems = new Collection<ProcessImageMenuTreeNode>();
                                 // Recursion consumes the reader up to the matching submenu end
                                 // tag, so the outer loop resumes after it.
-                                AddMenuEntries(reader, submenuItems);
+                                if (!reader.IsEmptyElement)
+                                    AddMenuEntries(reader, submenuItems);
                                 item.ChildNodes = submenuItems.Cast<ITreeNode>().ToList();
 
                                 break;
