@@ -73,6 +73,8 @@ WHERE
                         sqliteCommand.ExecuteNonQuery();
                     }
                 }
+
+                _cache.AddOrReplace(id, null);
             }
         }
 
