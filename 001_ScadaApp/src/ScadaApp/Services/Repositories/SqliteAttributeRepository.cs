@@ -772,9 +772,12 @@ SET
     short_name = @short_name,
     description = @description
 WHERE
+    attribute_id = @attribute_id
+AND
     id = @id;
 ";
 
+                    command.Parameters.Add("@attribute_id", (long)value.Attribute.Id);
                     command.Parameters.Add("@id", (long)value.Id);
                     command.Parameters.Add("@name", value.Name);
                     command.Parameters.Add("@short_name", value.ShortName);
@@ -797,9 +800,12 @@ SET
     parent_id = @parent_id,
     tree_level_name = @tree_level_name
 WHERE    
+    attribute_id = @attribute_id
+AND
     id = @id;
 ";
 
+                    command.Parameters.Add("@attribute_id", (long)value.Attribute.Id);
                     command.Parameters.Add("@id", (long)value.Id);
                     command.Parameters.Add("@parent_id", (long?)value.Parent?.Id);
                     command.Parameters.Add("@tree_level_name", value.TreeLevelName);
@@ -838,9 +844,9 @@ WHERE
         }
 
         /// <summary>
-        /// Removes the attribute supported value with the specified ID from the SQLite database.
+        /// Removes the given attribute supported value of its attribute from the SQLite database.
         /// </summary>
-        private void Remove(AttributeSupportedValueId id) {
+        private void Remove(AttributeSupportedValue value) {
             lock (_database.Lock) {
                 using (var transaction = _database.BeginTransaction()) {
                     using (var command = _database.CreateCommand()) {
@@ -848,15 +854,20 @@ WHERE
 DELETE FROM
     attribute_supported_value
 WHERE
+    attribute_id = @attribute_id
+AND
     id = @id;
 
 DELETE FROM
     attribute_supported_value_tree
 WHERE
+    attribute_id = @attribute_id
+AND
     id = @id;
 ";
 
-                        command.Parameters.Add("@id", (long)id);
+                        command.Parameters.Add("@attribute_id", (long)value.Attribute.Id);
+                        command.Parameters.Add("@id", (long)value.Id);
                         // The same id is deleted from both tables, which removes the tree row as
                         // well when the value is a tree value.
                         command.ExecuteNonQuery();
@@ -897,9 +908,9 @@ WHERE
                                 foreach (var oldItem in args.OldItems) {
                                     // One test covers both kinds, since tree values derive from
                                     // AttributeSupportedValue. Remove deletes from both tables by
-                                    // id.
+                                    // attribute id and id.
                                     if (oldItem is AttributeSupportedValue removedValue) {
-                                        Remove(removedValue.Id);
+                                        Remove(removedValue);
                                     }
                                 }
 
