@@ -291,8 +291,8 @@ ORDER BY
 
             lock (Lock)
             {
-                // Only the row is deleted; any cached node for this id stays cached, and its
-                // handler can still run UPDATE statements against the missing row.
+                // The row is deleted and a null cached for this id; a node already handed out
+                // keeps its handler, which can still run UPDATE statements against the missing row.
                 lock (_database.Lock)
                 {
                     using (var command = _database.CreateCommand())
@@ -307,6 +307,8 @@ WHERE
                         command.ExecuteNonQuery();
                     }
                 }
+
+                _plantTreeNodeCache.AddOrReplace(id, null);
             }
         }
 
