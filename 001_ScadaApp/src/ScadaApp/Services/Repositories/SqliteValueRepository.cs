@@ -253,30 +253,36 @@ ON
                     using (var command = _database.CreateCommand())
                     {
                         // One statement batch runs for every value. The raw tables match on
-                        // variable and timestamp only, and the aggregate tables also require the
-                        // resolution. The value's synchronization_state row is removed by id in
-                        // the same transaction.
+                        // variable and timestamp for the raw resolution only, and the aggregate
+                        // tables also require the resolution. The value's synchronization_state
+                        // row is removed by id in the same transaction.
                         command.CommandText = @"
 DELETE FROM
     process_variable_value_analog
 WHERE
     process_variable_id = @process_variable_id
 AND
-    timestamp = @timestamp; 
+    timestamp = @timestamp
+AND
+    @resolution = 1; 
 
 DELETE FROM
     process_variable_value_string
 WHERE
     process_variable_id = @process_variable_id
 AND
-    timestamp = @timestamp; 
+    timestamp = @timestamp
+AND
+    @resolution = 1; 
 
 DELETE FROM
     process_variable_value_counter
 WHERE
     process_variable_id = @process_variable_id
 AND
-    timestamp = @timestamp;
+    timestamp = @timestamp
+AND
+    @resolution = 1;
 
 DELETE FROM
     aggregated_analog_value
@@ -1591,10 +1597,13 @@ SET
 WHERE
     variable_id = @variable_id
 AND
-    timestamp = @timestamp;
+    timestamp = @timestamp
+AND
+    resolution = @resolution;
 ";
                     command.Parameters.Add("@variable_id", (long)value.VariableId);
                     command.Parameters.Add("@timestamp", value.Timestamp);
+                    command.Parameters.Add("@resolution", (long)value.Resolution);
                     command.Parameters.Add("@currentValue", value.CurrentValue);
                     command.Parameters.Add("@currentValueMinimum", value.CurrentValueMinimum);
                     command.Parameters.Add("@currentValueMaximum", value.CurrentValueMaximum);
@@ -1623,10 +1632,13 @@ SET
 WHERE
     variable_id = @variable_id
 AND
-    timestamp = @timestamp;
+    timestamp = @timestamp
+AND
+    resolution = @resolution;
 ";
                     command.Parameters.Add("@variable_id", (long)value.VariableId);
                     command.Parameters.Add("@timestamp", value.Timestamp);
+                    command.Parameters.Add("@resolution", (long)value.Resolution);
                     command.Parameters.Add("@text", value.Text);
 
                     Update(value.SynchronizationState);
@@ -1657,10 +1669,13 @@ SET
 WHERE
     variable_id = @variable_id
 AND
-    timestamp = @timestamp;
+    timestamp = @timestamp
+AND
+    resolution = @resolution;
 ";
                     command.Parameters.Add("@variable_id", (long)value.VariableId);
                     command.Parameters.Add("@timestamp", value.Timestamp);
+                    command.Parameters.Add("@resolution", (long)value.Resolution);
                     command.Parameters.Add("@currentValue", value.CurrentValue);
                     command.Parameters.Add("@currentValueMinimum", value.CurrentValueMinimum);
                     command.Parameters.Add("@currentValueMaximum", value.CurrentValueMaximum);
@@ -1795,7 +1810,10 @@ WHERE
                 }
             }
 
-            ObservePropertyChangedEvents(value);
+            if (value != null)
+            {
+                ObservePropertyChangedEvents(value);
+            }
 
             return value;
         }
