@@ -197,8 +197,11 @@ WHERE
         private void RestoreBackup()
         {
             // The live file is replaced by the backup, which removes the backup file.
+            _connection.Close();
+            SqliteConnection.ClearPool(_connection);
             File.Delete(DatabaseFilePath);
             File.Move(DatabaseBackupFilePath, DatabaseFilePath);
+            Connect();
         }
 
         private void Dispose(Boolean disposing)
