@@ -29,8 +29,11 @@ namespace ScadaApp.Services
 
         public Task StartAsync()
         {
-            if (State == ConnectionState.Connected)
+            if (_eventLoopTask != null && !_eventLoopTask.IsCompleted &&
+                !_loopCancelTokenSource.IsCancellationRequested)
                 return Task.CompletedTask;
+
+            _loopCancelTokenSource = new CancellationTokenSource();
 
             // The loop runs unawaited; its failures surface only through Error and State.
             _eventLoopTask = EventLoopAsync();
@@ -106,10 +109,9 @@ namespace ScadaApp.Services
             State = ConnectionState.Connecting;
             var timeStampLastSuccess = DateTime.UtcNow;
 
-            _loopCancelTokenSource = new CancellationTokenSource();
-            // The source is created inside the loop task, so Stop before the first run cancels
-            // nothing.
-            while (!_loopCancelTokenSource.Token.IsCancellationRequested)
+            var loopCancelTokenSource = _loopCancelTokenSource;
+            // The source is created by StartAsync, and each loop keeps its own instance.
+            while (!loopCancelTokenSource.Token.IsCancellationRequested)
             {
                 try
                 {
@@ -130,7 +132,7 @@ namespace ScadaApp.Services
                     {
                         // Without a subscription the loop idles for 1 second between checks
                         // instead of polling.
-                        await Task.Delay(TimeSpan.FromSeconds(1), _loopCancelTokenSource.Token);
+                        await Task.Delay(TimeSpan.FromSeconds(1), loopCancelTokenSource.Token);
                     }
                 }
                 catch (TaskCanceledException)
@@ -140,7 +142,7 @@ namespace ScadaApp.Services
                 {
                     Error?.Invoke(this, ex);
                     // A timeout ends the loop and moves State to Disconnected.
-                    _loopCancelTokenSource.Cancel();
+                    loopCancelTokenSource.Cancel();
                 }
                 catch (Exception ex)
                 {
@@ -150,7 +152,7 @@ namespace ScadaApp.Services
                        faultEx.Detail.Message == "Invalid user session or event token.")
                     {
                         EventToken = 0;
-                        _loopCancelTokenSource.Cancel();
+                        loopCancelTokenSource.Cancel();
                         continue;
                     }
 
@@ -160,17 +162,18 @@ namespace ScadaApp.Services
                     // successful poll, then the loop stops.
                     if (DateTime.UtcNow - timeStampLastSuccess > TimeSpan.FromSeconds(60))
                     {
-                        _loopCancelTokenSource.Cancel();
+                        loopCancelTokenSource.Cancel();
                     }
                     try
                     {
-                        await Task.Delay(TimeSpan.FromSeconds(2), _loopCancelTokenSource.Token);
+                        await Task.Delay(TimeSpan.FromSeconds(2), loopCancelTokenSource.Token);
                     }
                     catch (Exception) { }
                 }
             }
 
-            State = ConnectionState.Disconnected;
+            if (_loopCancelTokenSource == loopCancelTokenSource)
+                State = ConnectionState.Disconnected;
         }
 
         /// <summary>
