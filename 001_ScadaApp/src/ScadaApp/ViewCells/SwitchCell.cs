@@ -76,7 +76,7 @@ namespace ScadaApp.ViewCells
 			set => SetValue(IsToggledProperty, value);
 		}
 
-		public IList<Behavior> Behaviors { get; }
+		public IList<Behavior> Behaviors { get; } = new List<Behavior>();
 
 		public SwitchCell() : base()
 		{
