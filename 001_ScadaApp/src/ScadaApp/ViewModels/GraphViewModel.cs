@@ -15,8 +15,8 @@ namespace ScadaApp.ViewModels
         private Func<object, string> _valueFormater;
         private double _calculatedValueMinimum;
         private double _calculatedValueMaximum;
-        private double _valueMinimum;
-        private double _valueMaximum;
+        private double _valueMinimum = double.MinValue;
+        private double _valueMaximum = double.MaxValue;
         private DateTime _timestampMinimum;
         private DateTime _timestampMaximum;
         private Color _color;
