@@ -86,6 +86,8 @@ namespace ScadaApp.ViewModels
                 {
                     if (ChildNodes != null)
                     {
+                        foreach (var child in ChildNodes.Cast<PlantTreeNodeViewModel>().ToList())
+                            child.DetachFromService();
                         Clear();
                         // Nulling both backing fields marks the children as not loaded, so the
                         // next LoadChildNodesAsync fetches them again.
@@ -212,6 +214,7 @@ namespace ScadaApp.ViewModels
                 var child = ChildNodes.FirstOrDefault(node => ((PlantTreeNodeViewModel)node).Id == plantTreeNode.Id);
                 if (child != null)
                 {
+                    ((PlantTreeNodeViewModel)child).DetachFromService();
                     Remove(child);
                 }
             }
@@ -227,6 +230,7 @@ namespace ScadaApp.ViewModels
             var child = ChildNodes.FirstOrDefault(node => ((PlantTreeNodeViewModel)node).PlantTreeNode == plantTreeNode);
             if (child != null)
             {
+                ((PlantTreeNodeViewModel)child).DetachFromService();
                 Remove(child);
             }
         }
@@ -253,6 +257,19 @@ namespace ScadaApp.ViewModels
         private bool CanExpandPlantTreeNode()
         {
             return true;
+        }
+
+        private void DetachFromService()
+        {
+            _processElementService.PlantTreeNodeCreated -= OnPlantTreeNodeCreated;
+            _processElementService.PlantTreeNodeChanged -= OnPlantTreeNodeChanged;
+            _processElementService.PlantTreeNodeDeleted -= OnPlantTreeNodeDeleted;
+
+            if (ChildNodes != null)
+            {
+                foreach (var child in ChildNodes.Cast<PlantTreeNodeViewModel>().ToList())
+                    child.DetachFromService();
+            }
         }
 
         private Task ExpandPlantTreeNodeAsync()
