@@ -182,7 +182,7 @@ namespace ScadaApp.Android
                     return;
 
                 case Orientation.LandscapeR:
-                    RequestedOrientation = ScreenOrientation.SensorPortrait;
+                    RequestedOrientation = ScreenOrientation.SensorLandscape;
                     return;
             }
         }
