@@ -279,7 +279,7 @@ namespace ScadaApp.Android
             Element?.Source?.Load(this);
             Element.ShouldReloadPage = false;
 
-            HasAppTriggeredLoading = false;
+            Device.BeginInvokeOnMainThread(() => HasAppTriggeredLoading = false);
         }
 
         private void UpdateCanGoBackForward()
