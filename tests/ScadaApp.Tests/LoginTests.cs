@@ -85,6 +85,12 @@ namespace ScadaApp.Tests
             await host.WaitForPageAsync("//StartPage/LoginPage");
             Assert.Null(server.Plant.SessionUser(sessionId));
             Assert.False(await host.OnUiAsync(() => PageModelFactory.Container.Resolve<ISettingsService>().LoginCredentials.AreComplete));
+
+            // A change of the network afterwards does not log the user in again.
+            Xamarin.Essentials.Connectivity.SetNetworkAccess(Xamarin.Essentials.NetworkAccess.None);
+            Xamarin.Essentials.Connectivity.SetNetworkAccess(Xamarin.Essentials.NetworkAccess.Internet);
+            await Task.Delay(2000);
+            Assert.True(string.IsNullOrEmpty(host.App.LanreRixService.SessionId));
         }
     }
 }

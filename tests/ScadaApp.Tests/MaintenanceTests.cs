@@ -150,6 +150,25 @@ namespace ScadaApp.Tests
         }
 
         [Fact]
+        public async Task ADraftSavedOfflineIsStillThereOnceTheServerIsReachable()
+        {
+            await using var server = await StandInServer.StartAsync(new ServerSettings { Port = 0 });
+            var host = await OpenDetailAsync(server, 1);
+            await GoOfflineAsync(host);
+            await OpenAcknowledgePageAsync(host);
+            await host.RunCommandAsync<MaintenanceItemAcknowledgePageModel>(m =>
+            {
+                Fill(m, "Saved offline", 1300);
+                return m.SaveCommand;
+            });
+            await host.WaitForPageAsync("//MaintenancePage/MaintenanceItemDetailsPage ");
+            await GoOnlineAsync(host);
+
+            await OpenAcknowledgePageAsync(host);
+            await host.WaitAsync(() => ((MaintenanceItemAcknowledgePageModel)host.ShownPageModel).ExecutedSteps == "Saved offline");
+        }
+
+        [Fact]
         public async Task AFileAttachmentIsWrittenOutForTheViewerAndALinkOpensInTheBrowser()
         {
             var dataFolder = TestHost.NewDataFolder();
