@@ -1,6 +1,7 @@
-// Second copies of six data contracts of Reference.3.cs, as they stood there; each class is built from
-// its other file (FreeAttributeEnumValue.cs, Reference.2.cs, FreeAttributeTreeValue.cs, DataSourceHistory.cs,
-// Reference.4.cs, Tariff.cs), so FcWebService.csproj leaves this file out.
+// Second copies of six data contracts of Reference.ServiceContract.cs, as they stood there; each
+// class is built from its other file (FreeAttributeEnumValue.cs, Reference.AccessPermission.cs,
+// FreeAttributeTreeValue.cs, DataSourceHistory.cs, Reference.Enums.cs, Tariff.cs), so
+// FcWebService.csproj leaves this file out.
 namespace FcWebService {
     using System.Runtime.Serialization;
     using System;
