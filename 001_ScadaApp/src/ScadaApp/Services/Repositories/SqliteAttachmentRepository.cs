@@ -74,7 +74,7 @@ WHERE
                     }
                 }
 
-                _cache.AddOrReplace(id, null);
+                _cache.Remove(id);
             }
         }
 

@@ -291,8 +291,8 @@ ORDER BY
 
             lock (Lock)
             {
-                // The row is deleted and a null cached for this id; a node already handed out
-                // keeps its handler, which can still run UPDATE statements against the missing row.
+                // The row is deleted and the id leaves the cache; a node already handed out keeps
+                // its handler, which can still run UPDATE statements against the missing row.
                 lock (_database.Lock)
                 {
                     using (var command = _database.CreateCommand())
@@ -308,7 +308,7 @@ WHERE
                     }
                 }
 
-                _plantTreeNodeCache.AddOrReplace(id, null);
+                _plantTreeNodeCache.Remove(id);
             }
         }
 
