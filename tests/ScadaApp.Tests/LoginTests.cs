@@ -48,6 +48,13 @@ namespace ScadaApp.Tests
 
             await host.LoginAsync(server, "admin", "admin");
             await host.WaitForPageAsync("//DashboardPage");
+
+            // The trust holds for that host alone: the same certificate under another host name is
+            // asked about again.
+            await host.LogoutAsync();
+            await host.LoginAsync(server, "admin", "admin", trust: false, hostname: $"localhost:{server.Port}");
+            Assert.Matches(@"^\[prompt\].*cancelled$", TestHost.ShownDialogs()[^2]);
+            Assert.StartsWith("//StartPage/LoginPage", host.ShownPage);
         }
 
         [Fact]
@@ -78,11 +85,7 @@ namespace ScadaApp.Tests
             var sessionId = host.App.LanreRixService.SessionId;
             Assert.NotNull(server.Plant.SessionUser(sessionId));
 
-            await host.OnUiAsync(() => Xamarin.Forms.Shell.Current.GoToAsync("//SettingsPage"));
-            await host.WaitForPageAsync("//SettingsPage");
-            await host.RunCommandAsync<SettingsPageModel>(m => m.LogoutCommand);
-
-            await host.WaitForPageAsync("//StartPage/LoginPage");
+            await host.LogoutAsync();
             Assert.Null(server.Plant.SessionUser(sessionId));
             Assert.False(await host.OnUiAsync(() => PageModelFactory.Container.Resolve<ISettingsService>().LoginCredentials.AreComplete));
 

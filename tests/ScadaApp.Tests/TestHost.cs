@@ -57,7 +57,7 @@ namespace ScadaApp.Tests
             return host;
         }
 
-        public static async Task LoginAsync(this Host host, StandInServer server, string user, string password, bool trust = true)
+        public static async Task LoginAsync(this Host host, StandInServer server, string user, string password, bool trust = true, string hostname = null)
         {
             if (host.ShownPageModel is StartPageModel)
                 await host.RunCommandAsync<StartPageModel>(m => m.OnProductionLoginClickedCommand);
@@ -67,13 +67,21 @@ namespace ScadaApp.Tests
                 UserDialogs.Answers.Enqueue("TRUST");
             await host.RunCommandAsync<LoginPageModel>(m =>
             {
-                m.Hostname = $"127.0.0.1:{server.Port}";
+                m.Hostname = hostname ?? $"127.0.0.1:{server.Port}";
                 m.Username = user;
                 m.Password = password;
                 return m.LoginCommand;
             });
             await host.WaitAsync(() => !((PageModel)host.ShownPageModel).IsBusy);
             UserDialogs.Answers.Clear();
+        }
+
+        public static async Task LogoutAsync(this Host host)
+        {
+            await host.OnUiAsync(() => Shell.Current.GoToAsync("//SettingsPage"));
+            await host.WaitForPageAsync("//SettingsPage");
+            await host.RunCommandAsync<SettingsPageModel>(m => m.LogoutCommand);
+            await host.WaitForPageAsync("//StartPage/LoginPage");
         }
 
         /// <summary>

@@ -56,9 +56,9 @@ namespace ScadaApp.Services
                         _untrustedCertificates[url.Host] = certificate2;
                     }
 
-                    // Compared by X509Certificate equality against the trusted set, not by
-                    // thumbprint.
-                    return IsTrusted(certificate);
+                    // Compared by X509Certificate equality against the certificate trusted for
+                    // this host, not by thumbprint.
+                    return IsTrusted(url.Host, certificate);
                 default:
                     return false;
             }
@@ -78,15 +78,15 @@ namespace ScadaApp.Services
             return _untrustedCertificates.ContainsKey(host);
         }
 
-        private static bool IsTrusted(X509Certificate certificate)
+        private static bool IsTrusted(string host, X509Certificate certificate)
         {
-            return _trustedCertificates.Values.Contains(certificate);
+            return _trustedCertificates.TryGetValue(host, out var trusted) && trusted.Equals(certificate);
         }
 
         private static bool IsUnknownCertificate(string host, X509Certificate2 certificate2)
         {
             return !_untrustedCertificates.Any(entry => entry.Key == host && entry.Value.Thumbprint == certificate2.Thumbprint) &&
-                !_trustedCertificates.Values.Any(cert => cert.Thumbprint == certificate2.Thumbprint);
+                !_trustedCertificates.Any(entry => entry.Key == host && entry.Value.Thumbprint == certificate2.Thumbprint);
         }
 
         private static bool MatchesHost(X509Certificate2 certificate, string host)
