@@ -186,6 +186,14 @@ namespace ScadaApp.Tests
             await host.WaitAsync(() => !((MaintenanceAttachmentsPageModel)host.ShownPageModel).IsBusy);
             await host.RunCommandAsync<MaintenanceAttachmentsPageModel>(m => m.OpenCommand, attachments.Single(a => a.ContentType == "text/uri-list"));
             await host.WaitAsync(() => Launcher.LastOpened?.ToString() == "https://localhost/help/burner.html");
+
+            // A logout clears them with the other local data, so they are listed again afterwards.
+            await host.LogoutAsync();
+            await host.LoginAsync(await TestHost.Server, "admin", "admin");
+            await host.OnUiAsync(() => Shell.Current.GoToAsync("//MaintenancePage/MaintenanceItemDetailsPage?id=1"));
+            await host.WaitAsync(() => host.ShownPageModel is MaintenanceItemDetailPageModel m && m.Machine != null && !m.IsBusy);
+            await host.RunCommandAsync<MaintenanceItemDetailPageModel>(m => m.OpenAttachmentsPageCommand);
+            await host.WaitAsync(() => host.ShownPageModel is MaintenanceAttachmentsPageModel m && m.Attachments.Count == 2 && !m.IsBusy);
         }
 
         [Fact]

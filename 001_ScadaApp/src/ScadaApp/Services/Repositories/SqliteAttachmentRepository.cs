@@ -192,15 +192,18 @@ WHERE
                 {
                     using (SqliteCommand sqliteCommand = _database.CreateCommand())
                     {
-                        // This deletes only the rows linking items to attachments; the attachment
-                        // table and the cache are left as they are.
+                        // The rows linking items to attachments go first, then the attachments.
                         sqliteCommand.CommandText = @"
 DELETE FROM
     maintenance_item_attachment;
+DELETE FROM
+    attachment;
 ";
                         sqliteCommand.ExecuteNonQuery();
                     }
                 }
+
+                _cache.Clear();
             }
         }
 
