@@ -84,6 +84,26 @@ namespace ScadaApp.Tests
         }
 
         [Fact]
+        public async Task TheFirstReadingOfACounterWithoutValuesIsShownWithItsVariable()
+        {
+            await using var server = await StandInServer.StartAsync(new ServerSettings { Port = 0 });
+            server.Plant.DeleteArchiveValues(null, server.Plant.GetRawValues(103).ToArray(), null, 0, 0);
+            var host = await TestHost.StartLoggedInAsync(server);
+            var list = await host.OpenListAsync(2);
+            await host.RunCommandAsync<ProcessVariableListPageModel>(m => m.ItemTappedCommand, list.List[0]);
+            await host.WaitAsync(() => host.ShownPageModel is ProcessVariableDetailPageModel detail && detail.ProcessVariable != null && !detail.IsBusy);
+            await host.RunCommandAsync<ProcessVariableDetailPageModel>(m => m.OpenInputPageCommand);
+            await host.WaitAsync(() => host.ShownPageModel is ManualValueInputPageModel input && input.ProcessVariable != null && input.EnableValueDistribution);
+            await host.EnterAsync((ManualValueInputPageModel)host.ShownPageModel, "1000.0");
+            await host.WaitAsync(() => host.ShownPageModel is ProcessVariableDetailPageModel next && next.Id == new VariableId(104));
+
+            // With no earlier value to distribute from, the reading is read back as it was entered.
+            list = await host.OpenListAsync(2);
+            var values = (await host.OpenDetailAsync(list, 0)).Values;
+            Assert.Equal(1000.0, ((CounterValue)Assert.Single(values).ProcessValue).MeterReading);
+        }
+
+        [Fact]
         public async Task TheInputRefusesWhatItsChecksFind_AndAsksBeforeALowerMeterReading()
         {
             var server = await TestHost.Server;

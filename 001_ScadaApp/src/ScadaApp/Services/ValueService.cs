@@ -112,8 +112,8 @@ namespace ScadaApp.Services
             {
                 Collection<IValue> values = _processValueRepository.Get(variable.Id, resolution);
                 // Raw reads expand each stored counter distribution into counter values. Each one
-                // is based on the newest value stored before the distribution's timestamp. First()
-                // throws if no earlier value exists, so such a value is required.
+                // is based on the newest value stored before the distribution's timestamp; without
+                // one, the distribution gives its own value alone.
                 if (resolution == ValueResolution.Raw)
                 {
                     foreach (CounterValueDistribution distribution in _processValueRepository.GetCounterValueDistributions(variable.Id))
@@ -121,7 +121,7 @@ namespace ScadaApp.Services
                         IValue val = (from it in values
                                       where it.Timestamp < distribution.Timestamp
                                       orderby it.Timestamp descending
-                                      select it).First();
+                                      select it).FirstOrDefault();
 
                         CollectionExtension.AddRange(values, distribution.Resolve(variable as CounterVariable, val as CounterValue).Cast<IValue>().ToArray());
                     }
@@ -154,7 +154,7 @@ namespace ScadaApp.Services
                     IValue val = (from it in collection
                                   where it.Timestamp < distribution.Timestamp
                                   orderby it.Timestamp descending
-                                  select it).First();
+                                  select it).FirstOrDefault();
 
                     collection.AddRange(distribution.Resolve(variable as CounterVariable, val as CounterValue).Cast<IValue>().ToArray());
                 }
