@@ -129,6 +129,11 @@ namespace ScadaApp.Tests
             await host.RunCommandAsync<PageModel>(m => m.ShowHelpCommand);
             await host.WaitForPageAsync("//DashboardPage/BrowserPage");
             Assert.EndsWith($"/help/default.aspx?context={(int)LanreRix.Help.ContextIDs.Dashboard}", (await WaitForWebPageAsync(host, "Help")).Url);
+            // Once closed, the page's model is let go: the services it listens to do not hold it.
+            var closed = await host.OnUiAsync(() => new WeakReference(host.ShownPageModel));
+            await GoAsync(host, "..");
+            await host.WaitAsync(() => host.ShownPageModel is DashboardPageModel);
+            await host.WaitAsync(() => { GC.Collect(); GC.WaitForPendingFinalizers(); return !closed.IsAlive; });
 
             await GoAsync(host, "//SettingsPage");
             await host.WaitForPageAsync("//SettingsPage");

@@ -36,8 +36,10 @@ namespace ScadaApp.PageModels
             _notificator = notificationService ?? throw new ArgumentNullException(nameof(notificationService));
             _lanreRixService = lanreRixService ?? throw new ArgumentNullException(nameof(lanreRixService));
             // The help URL depends on the server version, so it is recomputed whenever the
-            // connection state changes.
-            _lanreRixService.StateChanged += _lanreRixService_StateChanged;
+            // connection state changes. The handler reaches this page model through a weak
+            // reference, so the service does not keep it alive.
+            var weakThis = new WeakReference<PageModel>(this);
+            _lanreRixService.StateChanged += (sender, state) => { if (weakThis.TryGetTarget(out var target)) target._lanreRixService_StateChanged(sender, state); };
 
             var errorHandler = new ErrorHandlerNotificator(Notificator);
             ShowHelpCommand = new AsyncCommand(ShowHelpAsync, CanExecuteShowHelp, errorHandler.HandleError);

@@ -40,13 +40,14 @@ namespace ScadaApp.PageModels.Browser
             : base(navigator, notificator, lanrerixService)
         {
             _connectivityService = connectivityService ?? throw new ArgumentNullException(nameof(connectivityService));
-            // These handlers are attached to long-lived services and never removed, so the
-            // services keep this page model alive.
-            LanreRixService.SessionIdChanged += (sender, sessionid) => UpdateSessionId();
-            LanreRixService.StateChanged += LanreRixService_StateChanged;
-            _connectivityService.ConnectivityChanged += (sender, args) => UpdateConnectionStatePanel();
-            // Host may be null when no credentials exist; UpdateBaseUri below then depends on
-            // UriBuilder accepting that.
+            // These handlers are attached to long-lived services and reach this page model
+            // through a weak reference, so the services do not keep it alive.
+            var weakThis = new WeakReference<BrowserPageModel>(this);
+            LanreRixService.SessionIdChanged += (sender, sessionid) => { if (weakThis.TryGetTarget(out var target)) target.UpdateSessionId(); };
+            LanreRixService.StateChanged += (sender, state) => { if (weakThis.TryGetTarget(out var target)) target.LanreRixService_StateChanged(sender, state); };
+            _connectivityService.ConnectivityChanged += (sender, args) => { if (weakThis.TryGetTarget(out var target)) target.UpdateConnectionStatePanel(); };
+            // Host may be null when no credentials exist; the base URI then stays blank until a
+            // host is set.
             _host = lanrerixService.Credentials?.Host;
             Path = path;
             _query = query;
@@ -265,7 +266,8 @@ namespace ScadaApp.PageModels.Browser
 
         private void UpdateBaseUri()
         {
-            BaseUri = new UriBuilder(Host) { Path = Path, Query = Query }.Uri;
+            if (Host != null)
+                BaseUri = new UriBuilder(Host) { Path = Path, Query = Query }.Uri;
         }
 
         private Uri Host
