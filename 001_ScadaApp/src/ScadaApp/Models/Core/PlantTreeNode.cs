@@ -84,7 +84,6 @@ namespace ScadaApp.Models.Core
                 return false;
             }
 
-            // Path is not compared here, but GetHashCode does use it.
             return p.Id == this.Id && p.ParentId == this.ParentId && p.Name == this.Name && p.Tag == this.Tag;
         }
 
@@ -96,11 +95,9 @@ namespace ScadaApp.Models.Core
                 hashCode = hashCode * -1521134295 + EqualityComparer<PlantTreeNodeId>.Default.GetHashCode(this.Id);
                 hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Tag);
                 hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Name);
-                hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Path);
                 hashCode = hashCode * -1521134295 + EqualityComparer<PlantTreeNodeId>.Default.GetHashCode(this.ParentId);
                 hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this._tag);
                 hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this._name);
-                hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this._path);
                 hashCode = hashCode * -1521134295 + EqualityComparer<PlantTreeNodeId>.Default.GetHashCode(this._plantTreeNodeId);
                 return hashCode;
             }

@@ -271,7 +271,7 @@ namespace ScadaApp.Models.Maintenance
 
         /// <summary>
         /// Value equality over all properties except Progress. Two items that differ only in
-        /// Progress are equal, even though Progress feeds GetHashCode.
+        /// Progress are equal, and GetHashCode leaves Progress out as well.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -312,9 +312,6 @@ namespace ScadaApp.Models.Maintenance
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(SecurityComment);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FreeComment);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(HintForNextExecution);
-            // Progress is hashed although Equals ignores it. Equal items with different progress
-            // can therefore get different hash codes.
-            hashCode = hashCode * -1521134295 + Progress.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<DateTimeOffset>.Default.GetHashCode(TimestampLastMaintaining);
             hashCode = hashCode * -1521134295 + WarningState.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<DateTimeOffset?>.Default.GetHashCode(InWorkSince);
